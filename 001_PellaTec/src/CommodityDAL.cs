@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Data;
-using QuaveTixModel;
+using YHVenditionModel;
 
 namespace PellaTec
 {

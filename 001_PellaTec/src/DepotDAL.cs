@@ -90,7 +90,7 @@ namespace PellaTec
         /// </summary>
         /// <param name="dp"></param>
         /// <returns></returns>
-        public static int UpdateDepot(QuaveTixModel.Depot dp)
+        public static int UpdateDepot(YHVenditionModel.Depot dp)
         {
             //更新库
             string sqlUpdateDepot = "update depot set [depotname]='" + SqlText(dp.DepotName) + "',[depotaddress]='" + SqlText(dp.DepotAddress) + "',[emplid]=" + dp.EmplId + ",[memo]='" + SqlText(dp.Memo) + "' where [id]=" + dp.Id + " ";
@@ -103,7 +103,7 @@ namespace PellaTec
         /// </summary>
         /// <param name="dp"></param>
         /// <returns></returns>
-        public static int InsertDepot(QuaveTixModel.Depot dp)
+        public static int InsertDepot(YHVenditionModel.Depot dp)
         {
             //添加库
             string sqlInsert = "insert into depot([depotname],[depotaddress],[emplid],[memo]) values('" + SqlText(dp.DepotName) + "','" + SqlText(dp.DepotAddress) + "'," + dp.EmplId + ",'" + SqlText(dp.Memo) + "')";

@@ -250,7 +250,7 @@ namespace PellaTec
         /// <param name="om">销售订单</param>
         /// <param name="list">明细</param>
         /// <returns></returns>
-        public static bool InsertOrderAndDetail(QuaveTixModel.OrderMain om, List<QuaveTixModel.OrderDetail> list,string type,int eid)
+        public static bool InsertOrderAndDetail(YHVenditionModel.OrderMain om, List<YHVenditionModel.OrderDetail> list,string type,int eid)
         {
             bool retn = true;
             try
@@ -259,7 +259,7 @@ namespace PellaTec
                 string sql_insert_ordermain = "insert into ordermain([factprice],[dealprice],[sid],[clientid],[oddtype],[openoddtime],[openoddendtime],[sh],[empid],[memo]) values(" + om.FactPrice + "," + om.DealPrice + ",'" + SqlText(om.SId) + "'," + om.ClientId + ",'" + SqlText(om.OddType) + "','" + SqlText(om.OpenOddTime) + "','" + SqlText(om.OpenOddEndTime) + "'," + om.Sh + "," + om.EmpId + ",'" + SqlText(om.Memo) + "') ";
                 db.GetExecuteNonQueryOle(sql_insert_ordermain);
                 //添加销售订单明细
-                foreach (QuaveTixModel.OrderDetail od in list)
+                foreach (YHVenditionModel.OrderDetail od in list)
                 {
                     string sql_insert_orderdetail = "insert into orderdetail([id],[omid],[cmid],[sprice],[count],[scount],[planordmoney],[allmoney],[zk],[memo],[stockdetailid],[stockplanmoney],[stockprice],[profit],[depotid],[warehouseid],[pc],[unit],[thsid]) values('" + SqlText(od.Id) + "','" + SqlText(od.Omid) + "'," + od.CmId + "," + od.SPrice + "," + od.Count + "," + od.SCount + "," + od.PlanOrdMoney + "," + od.AllMoney + "," + od.Zk + ",'" + SqlText(od.Memo) + "','" + SqlText(od.StockDetailId) + "'," + od.StockPlanMoeny + "," + od.StockPrice + "," + od.Profit + "," + od.DepotId + "," + od.WareHouseId + ",'" + SqlText(od.Pc) + "','" + SqlText(od.Unit) + "','" + SqlText(od.ThSid) + "')";
                     db.GetExecuteNonQueryOle(sql_insert_orderdetail);
@@ -289,10 +289,10 @@ namespace PellaTec
         /// stock row exists for this item and batch. Lines without one are skipped silently. The
         /// eid parameter is not used.
         /// </summary>
-        private static void GetInOrderWare(List<QuaveTixModel.OrderDetail> list, int eid)
+        private static void GetInOrderWare(List<YHVenditionModel.OrderDetail> list, int eid)
         {
             string sql;
-            foreach(QuaveTixModel.OrderDetail od in list)
+            foreach(YHVenditionModel.OrderDetail od in list)
             {
                  if (WareHouseDAL.SelectWareHouseByCmidAndPc(od.CmId, od.Pc).Rows.Count > 0)
                 {
@@ -309,9 +309,9 @@ namespace PellaTec
         /// Return counterpart of GetInOrderWare. It updates the return-in and return money columns
         /// on the line's warehouse row with no existence check.
         /// </summary>
-        private static void GetOutOrderWare(List<QuaveTixModel.OrderDetail> list, int eid)
+        private static void GetOutOrderWare(List<YHVenditionModel.OrderDetail> list, int eid)
         {
-            foreach (QuaveTixModel.OrderDetail od in list)
+            foreach (YHVenditionModel.OrderDetail od in list)
             {
                 string    sql = "update t_warehouse set [backinquery] = iif(isnull([backinquery]),0,[backinquery])+" + od.SCount + ",[planbackoutmoney]=iif(isnull([planbackoutmoney]),0,[planbackoutmoney])+" + od.PlanOrdMoney + ",[backoutmoney] = iif(isnull([backoutmoney]),0,[backoutmoney])+" + od.AllMoney + " where [id]=" + od.WareHouseId + " ";
                     db.GetExecuteNonQueryOle(sql);

@@ -1,5 +1,5 @@
 using System;
-using QuaveTixModel;
+using YHVenditionModel;
 
 namespace PellaTec
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using YHVenditionModel;
 using YHVenditionManages.Properties;
 using YHVenditionBLL;
+using YHVenditionManages.YHBasic;
 using System.Drawing.Printing;
 
 namespace YHVenditionManages.YHVendition

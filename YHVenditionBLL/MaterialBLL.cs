@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using PellaTec;
+using YHVenditionModel;
+
+namespace YHVenditionBLL
+{
+    public static class MaterialBLL
+    {
+        public static DataTable GetVMaterial(DateTime begin, DateTime end) { return MaterialDAL.GetVMaterial(begin, end); }
+    }
+}
