@@ -1,8 +1,9 @@
 // Stand-in for the Microsoft Access (Jet) database engine, which these machines lack.
 // A DbProviderFactory whose connections are Mono.Data.Sqlite's; the command hands the Access SQL
 // on to SQLite, rewriting only what SQLite lacks, outside quoted text: #date# literals, isnull(x),
-// and quoted dates in the current culture's general form. An empty database is filled from the
-// script named by the connection string's Schema key (relative to the program's folder).
+// quoted dates in the current culture's general form, and + before quoted text (Jet's string
+// join). An empty database is filled from the script named by the connection string's Schema key
+// (relative to the program's folder).
 using System;
 using System.Data;
 using System.Data.Common;
@@ -122,7 +123,7 @@ namespace JetStandIn
 
         /// <summary>
         /// Access SQL to SQLite: #date# and quoted general-form dates become ISO text, isnull( becomes
-        /// jet_isnull(. Quoted text and [names] are otherwise copied unchanged.
+        /// jet_isnull(, + before quoted text becomes ||. Quoted text and [names] are otherwise copied unchanged.
         /// </summary>
         public static string Rewrite(string sql)
         {
@@ -157,6 +158,11 @@ namespace JetStandIn
                     int end = sql.IndexOf('#', i + 1);
                     sb.Append(Iso(DateTime.Parse(sql.Substring(i + 1, end - i - 1), CultureInfo.CurrentCulture)));
                     i = end + 1;
+                }
+                else if (c == '+' && sql.Substring(i + 1).TrimStart().StartsWith("'"))
+                {
+                    sb.Append("||");
+                    i++;
                 }
                 else if ((c == 'i' || c == 'I') && string.Compare(sql, i, "isnull(", 0, 7, StringComparison.OrdinalIgnoreCase) == 0
                     && (i == 0 || !(char.IsLetterOrDigit(sql[i - 1]) || sql[i - 1] == '_')))

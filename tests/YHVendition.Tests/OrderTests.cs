@@ -1,0 +1,65 @@
+using System;
+using System.Data;
+using Xunit;
+using YHVenditionBLL;
+
+namespace YHVendition.Tests
+{
+    public class OrderTests : TestDb
+    {
+        [Fact]
+        public void SaleIsSavedWithItsLinesAndRaisesTheStockRowsOutColumns()
+        {
+            string name = Unique("奶粉");
+            int cmid = NewProduct(name);
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
+            string sid = Sell(Stock(cmid, "P1"), 3, 10, 30, DateTime.Now);
+
+            Assert.Single(OrderBLL.GetOrderDataDetailByOmid(sid).Rows);
+            Assert.False(OrderBLL.IsOrderSidOne(sid));
+            DataRow stock = Stock(cmid, "P1");
+            Assert.Equal(3, Number(stock["outquery"]));
+            Assert.Equal(30, Number(stock["planinmoney"]));
+            Assert.Equal(30, Number(stock["inmoney"]));
+            Assert.Equal(7, Number(WareHouseBLL.GetWareHouseToolsByName(name).Rows[0]["wquerys"]));
+        }
+
+        [Fact]
+        public void CustomerReturnRaisesTheReturnedInColumns()
+        {
+            int cmid = NewProduct(Unique("奶瓶"));
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
+            DataRow stock = Stock(cmid, "P1");
+            string sale = Sell(stock, 4, 10, 40, DateTime.Now);
+
+            ReturnSale(sale, stock, 2, 20, DateTime.Now);
+
+            stock = Stock(cmid, "P1");
+            Assert.Equal(2, Number(stock["backinquery"]));
+            Assert.Equal(20, Number(stock["planbackoutmoney"]));
+            Assert.Equal(20, Number(stock["backoutmoney"]));
+            Assert.Equal(2, OrderBLL.GetSumCountOfOut(sale + "-1"));
+        }
+
+        [Fact]
+        public void TopUpAndWriteOffDropSalesFromTheUnpaidList()
+        {
+            int cmid = NewProduct(Unique("尿布"));
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
+            string sale = Sell(Stock(cmid, "P1"), 2, 10, 15, DateTime.Now), paidLater = sale + "-1";
+            string writtenOff = Sell(Stock(cmid, "P1"), 2, 10, 12, DateTime.Now) + "-1";
+            Func<string, bool> unpaid = id => OrderBLL.GetVOrderDataDetail(DateTime.Now, DateTime.Now, 0).Select("id='" + id + "'").Length == 1;
+            Assert.True(unpaid(paidLater) && unpaid(writtenOff));
+            Assert.Equal(2, OrderBLL.GetOrderDataDetail().Select("id in ('" + paidLater + "','" + writtenOff + "')").Length);
+
+            Assert.True(OrderBLL.UpdateOrderDetailMoney(paidLater, 5, "补齐", sale, cmid, "现金销售", 5));
+            Assert.False(unpaid(paidLater));
+            DataRow line = OrderBLL.GetOrderDataDetailByOmid(sale).Rows[0];
+            Assert.Equal(20, Number(line["allmoney"]));
+            Assert.Equal("补齐", line["memo"].ToString());
+
+            Assert.Equal(1, OrderBLL.RetcationOrderDetail(writtenOff));
+            Assert.False(unpaid(writtenOff));
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Xunit;
+using YHVenditionBLL;
+using YHVenditionModel;
+
+namespace YHVendition.Tests
+{
+    public class PurchaseTests : TestDb
+    {
+        [Fact]
+        public void PurchaseCreatesAStockRowAndTheSameItemBatchDepotAndUnitAddsToIt()
+        {
+            int cmid = NewProduct(Unique("湿巾"));
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
+            Buy(cmid, "P1", 4, 5, 15, DateTime.Now);
+            Buy(cmid, "P2", 1, 6, 6, DateTime.Now);
+
+            DataTable rows = WareHouseBLL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", 1, "个");
+            Assert.Single(rows.Rows);
+            Assert.Equal(14, Number(rows.Rows[0]["inquery"]));
+            Assert.Equal(70, Number(rows.Rows[0]["planoutmoney"]));
+            Assert.Equal(65, Number(rows.Rows[0]["outmoney"]));
+            Assert.Equal(5, Number(rows.Rows[0]["stockprice"]));
+            Assert.Single(WareHouseBLL.SelectWareHouseByCmidAndPc(cmid, "P2").Rows);
+        }
+
+        [Fact]
+        public void PurchaseReturnMarksTheBoughtLineAndRaisesReturnedOut()
+        {
+            int cmid = NewProduct(Unique("爽身粉"));
+            string smid = Buy(cmid, "P1", 10, 5, 50, DateTime.Now), bought = smid + "-1";
+            string sid = Unique("th");
+            StockMain main = new StockMain { Sid = sid, OpenOddTime = DateTime.Now, OddType = "采购退货", FactPrice = 15, DealPrice = 15, EmpId = 1 };
+            StockDetail line = new StockDetail { Id = sid + "-1", SmId = sid, CmId = cmid, Sprice = 5, SCount = 3, AllMoney = 15, PlanStockMoney = 15, StockUserId = 1, DepotId = 1, Pc = "P1", Unit = "个", BackStockId = bought };
+            Assert.True(StockBLL.InStockAndDetail(main, new List<StockDetail> { line }, "th", 1));
+
+            Assert.Equal(3, Number(StockBLL.GetVStockInDetail(smid).Rows[0]["bcount"]));
+            DataRow stock = Stock(cmid, "P1");
+            Assert.Equal(3, Number(stock["backoutquery"]));
+            Assert.Equal(15, Number(stock["backinmoney"]));
+        }
+
+        [Fact]
+        public void TopUpAndWriteOffDropPurchasesFromTheUnpaidList()
+        {
+            int cmid = NewProduct(Unique("围兜"));
+            string paidLater = Buy(cmid, "P1", 10, 5, 30, DateTime.Now);
+            string writtenOff = Buy(cmid, "P2", 10, 5, 40, DateTime.Now);
+            Func<string, bool> unpaid = smid => StockBLL.GetStockInDetailMoney(DateTime.Now, DateTime.Now, 0).Select("smid='" + smid + "'").Length == 1;
+            Assert.True(unpaid(paidLater) && unpaid(writtenOff));
+            Assert.Equal(2, StockBLL.GetStockInDetailOfMoney().Select("smid in ('" + paidLater + "','" + writtenOff + "')").Length);
+
+            Assert.True(StockBLL.UpdateStockDetail(paidLater + "-1", 20, "补齐", paidLater, cmid, "采购进货", "P1"));
+            Assert.False(unpaid(paidLater));
+            Assert.Equal(50, Number(Stock(cmid, "P1")["outmoney"]));
+
+            Assert.Equal(1, StockBLL.RetcationStockDetail(writtenOff + "-1"));
+            Assert.False(unpaid(writtenOff));
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+using YHVenditionBLL;
+using YHVenditionModel;
+
+namespace YHVendition.Tests
+{
+    public class StockMovementTests : TestDb
+    {
+        [Fact]
+        public void EachTransferTypeMovesStockOutInOrBoth()
+        {
+            string name = Unique("奶嘴");
+            int cmid = NewProduct(name), from = NewDepot(Unique("一号库")), to = NewDepot(Unique("二号库"));
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now, from);
+            int wid = Convert.ToInt32(Stock(cmid, "P1")["id"]);
+            Func<string, int, bool> move = (type, count) => DepotAllocatedBLL.InsertAllocated(new DepotAllocated { DepotType = type, OutId = from, InId = to, InCount = count, CmId = cmid, WareHouseId = wid, EmpId = 1, ChangeTime = DateTime.Now }, 5, from, wid, "个");
+            Func<decimal> atTarget = () => WareHouseBLL.GetWareHouseToolsByName(name).Select("depotid=" + to).Sum(r => Number(r["wquerys"]));
+
+            Assert.True(move("调入调出", 4));
+            Assert.Equal(4, Number(Stock(cmid, "P1")["outquery"]));
+            Assert.Equal(4, atTarget());
+
+            Assert.True(move("外库调出", 2));
+            Assert.Equal(6, Number(Stock(cmid, "P1")["outquery"]));
+            Assert.Equal(4, atTarget());
+
+            Assert.True(move("外库调入", 3));
+            Assert.Equal(6, Number(Stock(cmid, "P1")["outquery"]));
+            Assert.Equal(7, atTarget());
+        }
+
+        [Fact]
+        public void InventoryCountAdjustsWhatTheRowHolds()
+        {
+            string name = Unique("睡袋");
+            int cmid = NewProduct(name);
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
+            int wid = Convert.ToInt32(Stock(cmid, "P1")["id"]);
+            string max = InventoryBLL.GetmaxInventory();
+            string id = ((max == "" ? 0 : int.Parse(max)) + 1).ToString();
+            Inventory ti = new Inventory { Id = id, OldQuantity = 10, NowQuantity = 8, Quantity = -2, OperateDate = DateTime.Now, OperateManid = 1, MaterialId = cmid, Warehouseid = wid };
+
+            Assert.True(InventoryBLL.InsertInventory(ti, 5, 1, wid));
+            Assert.Equal(id, InventoryBLL.GetmaxInventory());
+            Assert.Equal(-2, Number(Stock(cmid, "P1")["inventoryquantity"]));
+            Assert.Equal(8, Number(WareHouseBLL.GetWareHouseToolsByName(name).Rows[0]["wquerys"]));
+        }
+
+        [Fact]
+        public void SplitTakesFromTheSourceRowAndAddsToTheRowOfTheNewUnit()
+        {
+            int cmid = NewProduct(Unique("纸巾"));
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
+            int wid = Convert.ToInt32(Stock(cmid, "P1")["id"]);
+            Func<bool> split = () => SplitBindBLL.InsertSplitBind(new SplitBind { YMaterialid = cmid, YCount = 2, YUnit = "个", MUnit = "片", MCount = 20, SplitBindTime = DateTime.Now, SplitBindType = "拆分" }, wid, "P1", 1, 5);
+
+            Assert.True(split());
+            Assert.True(split());
+            Assert.Equal(6, Number(Stock(cmid, "P1")["inquery"]));
+            DataTable pieces = WareHouseBLL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", 1, "片");
+            Assert.Single(pieces.Rows);
+            Assert.Equal(40, Number(pieces.Rows[0]["inquery"]));
+        }
+
+        [Fact]
+        public void WarningListsAProductBelowItsLowest()
+        {
+            int low = NewProduct(Unique("口水巾"), 5), enough = NewProduct(Unique("口水巾"), 5);
+            Buy(low, "P1", 3, 5, 15, DateTime.Now);
+            Buy(enough, "P1", 5, 5, 25, DateTime.Now);
+            DataTable warnings = WareHouseBLL.GetWareHouseWarning();
+            Assert.Single(warnings.Select("materialid=" + low));
+            Assert.Empty(warnings.Select("materialid=" + enough));
+        }
+    }
+}
