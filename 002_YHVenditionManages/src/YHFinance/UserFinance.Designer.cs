@@ -45,9 +45,13 @@ namespace YHVenditionManages.YHFinance
             this.lblsplitbind.Image = global::YHVenditionManages.Properties.Resources.拆分捆绑;
             this.lblsplitbind.Location = new System.Drawing.Point(334, 307);
             this.lblsplitbind.Name = "lblsplitbind";
+            this.lblsplitbind.Text = "拆分捆绑";
+            this.lblsplitbind.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblsplitbind.Size = new System.Drawing.Size(148, 40);
             this.lblsplitbind.TabIndex = 10;
             this.lblsplitbind.Click += new System.EventHandler(this.lblkczj_Click);
+            this.lblsplitbind.MouseEnter += new System.EventHandler(this.lblkczj_MouseEnter);
+            this.lblsplitbind.MouseLeave += new System.EventHandler(this.lblkczj_MouseLeave);
             // 
             // lblordermanager
             // 
@@ -56,9 +60,13 @@ namespace YHVenditionManages.YHFinance
             this.lblordermanager.Image = global::YHVenditionManages.Properties.Resources.销售账目;
             this.lblordermanager.Location = new System.Drawing.Point(197, 219);
             this.lblordermanager.Name = "lblordermanager";
+            this.lblordermanager.Text = "销售账目";
+            this.lblordermanager.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblordermanager.Size = new System.Drawing.Size(188, 60);
             this.lblordermanager.TabIndex = 11;
             this.lblordermanager.Click += new System.EventHandler(this.lblkczj_Click);
+            this.lblordermanager.MouseEnter += new System.EventHandler(this.lblkczj_MouseEnter);
+            this.lblordermanager.MouseLeave += new System.EventHandler(this.lblkczj_MouseLeave);
             // 
             // lbllrtj
             // 
@@ -67,9 +75,13 @@ namespace YHVenditionManages.YHFinance
             this.lbllrtj.Image = global::YHVenditionManages.Properties.Resources.财务管理a;
             this.lbllrtj.Location = new System.Drawing.Point(113, 299);
             this.lbllrtj.Name = "lbllrtj";
+            this.lbllrtj.Text = "财务管理";
+            this.lbllrtj.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbllrtj.Size = new System.Drawing.Size(188, 60);
             this.lbllrtj.TabIndex = 9;
             this.lbllrtj.Click += new System.EventHandler(this.lblkczj_Click);
+            this.lbllrtj.MouseEnter += new System.EventHandler(this.lblkczj_MouseEnter);
+            this.lbllrtj.MouseLeave += new System.EventHandler(this.lblkczj_MouseLeave);
             // 
             // lblcwtj
             // 
@@ -78,9 +90,13 @@ namespace YHVenditionManages.YHFinance
             this.lblcwtj.Image = global::YHVenditionManages.Properties.Resources.进销金额总计;
             this.lblcwtj.Location = new System.Drawing.Point(310, 148);
             this.lblcwtj.Name = "lblcwtj";
+            this.lblcwtj.Text = "进销金额总计";
+            this.lblcwtj.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblcwtj.Size = new System.Drawing.Size(204, 59);
             this.lblcwtj.TabIndex = 8;
             this.lblcwtj.Click += new System.EventHandler(this.lblkczj_Click);
+            this.lblcwtj.MouseEnter += new System.EventHandler(this.lblkczj_MouseEnter);
+            this.lblcwtj.MouseLeave += new System.EventHandler(this.lblkczj_MouseLeave);
             // 
             // lblkczj
             // 
@@ -89,9 +105,13 @@ namespace YHVenditionManages.YHFinance
             this.lblkczj.Image = global::YHVenditionManages.Properties.Resources.库存总计;
             this.lblkczj.Location = new System.Drawing.Point(101, 154);
             this.lblkczj.Name = "lblkczj";
+            this.lblkczj.Text = "库存总计";
+            this.lblkczj.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblkczj.Size = new System.Drawing.Size(190, 47);
             this.lblkczj.TabIndex = 7;
             this.lblkczj.Click += new System.EventHandler(this.lblkczj_Click);
+            this.lblkczj.MouseEnter += new System.EventHandler(this.lblkczj_MouseEnter);
+            this.lblkczj.MouseLeave += new System.EventHandler(this.lblkczj_MouseLeave);
             // 
             // UserFinance
             // 
