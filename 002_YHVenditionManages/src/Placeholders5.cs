@@ -1,8 +1,11 @@
-// PLACEHOLDER (issue 5): delete this file once the purchase forms exist.
+// PLACEHOLDER until issue 4's FrmStockUser lands: the lead deletes this file at merge.
 using System.Windows.Forms;
-using YHVenditionModel;
-namespace YHVenditionManages.YHStock
+namespace YHVenditionManages.YHBasic
 {
-    public class UserStock : UserControl { public UserStock(Emoloyee em) { } }
-    public class FrmStockMoney : Form { public FrmStockMoney(int empId) { } }
+    public class FrmStockUser : Form
+    {
+        public delegate void SetStockUser(string stockname, int stockuserid);
+        public event SetStockUser SetStockUserEvent;
+        public FrmStockUser() { }
+    }
 }
