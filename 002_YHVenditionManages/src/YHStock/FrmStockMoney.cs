@@ -128,6 +128,7 @@ namespace YHVenditionManages.YHStock
         private void InitializeComponent()
         {
             EventHandler enter = new EventHandler(this.lblclose_MouseEnter), leave = new EventHandler(this.lblclose_MouseLeave);
+            this.SuspendLayout();
             Label title = StockUI.Caption("采购补额", 330, 36);
             title.Font = new Font("黑体", 14F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dtp_begin = new DateTimePicker();
@@ -163,6 +164,8 @@ namespace YHVenditionManages.YHStock
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "FrmStockMoney";
             this.Text = "采购补额";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -207,6 +207,7 @@ namespace YHVenditionManages.YHStock
         private void InitializeComponent()
         {
             EventHandler enter = new EventHandler(this.lblclose_MouseEnter), leave = new EventHandler(this.lblclose_MouseLeave);
+            this.SuspendLayout();
             this.label4 = StockUI.Caption("", 320, 36);
             this.label4.Font = new Font("黑体", 14F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dtp_begin = new DateTimePicker();
@@ -255,6 +256,8 @@ namespace YHVenditionManages.YHStock
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "FrmStockSelect";
             this.Text = "采购单查询";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
