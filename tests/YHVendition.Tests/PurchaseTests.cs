@@ -27,16 +27,18 @@ namespace YHVendition.Tests
         }
 
         [Fact]
-        public void PurchaseReturnMarksTheBoughtLineAndRaisesReturnedOut()
+        public void PurchaseReturnLowersWhatIsLeftToReturnAndRaisesReturnedOut()
         {
             int cmid = NewProduct(Unique("爽身粉"));
-            string smid = Buy(cmid, "P1", 10, 5, 50, DateTime.Now), bought = smid + "-1";
+            string bought = Buy(cmid, "P1", 10, 5, 50, DateTime.Now) + "-1";
             string sid = Unique("th");
             StockMain main = new StockMain { Sid = sid, OpenOddTime = DateTime.Now, OddType = "采购退货", FactPrice = 15, DealPrice = 15, EmpId = 1 };
             StockDetail line = new StockDetail { Id = sid + "-1", SmId = sid, CmId = cmid, Sprice = 5, SCount = 3, AllMoney = 15, PlanStockMoney = 15, StockUserId = 1, DepotId = 1, Pc = "P1", Unit = "个", BackStockId = bought };
             Assert.True(StockBLL.InStockAndDetail(main, new List<StockDetail> { line }, "th", 1));
 
-            Assert.Equal(3, Number(StockBLL.GetVStockInDetail(smid).Rows[0]["bcount"]));
+            DataRow left = StockBLL.GetVStockDetailByIDAndSmid(cmid, bought).Rows[0];
+            Assert.Equal(7, Number(left["scount"]) - Number(left["bcount"]));
+            Assert.Equal(bought, StockBLL.GetVStockInDetail(sid).Rows[0]["backstockid"].ToString());
             DataRow stock = Stock(cmid, "P1");
             Assert.Equal(3, Number(stock["backoutquery"]));
             Assert.Equal(15, Number(stock["backinmoney"]));

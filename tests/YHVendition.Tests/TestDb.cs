@@ -43,11 +43,11 @@ namespace YHVendition.Tests
         }
 
         /// <summary>采购进货: one line; returns the purchase number (its line is number + "-1").</summary>
-        protected static string Buy(int cmid, string pc, int count, decimal price, decimal paid, DateTime when, int depotid = 1)
+        protected static string Buy(int cmid, string pc, int count, decimal price, decimal paid, DateTime when, int depotid = 1, int stockuserid = 1)
         {
             string sid = Unique("jh");
             StockMain main = new StockMain { Sid = sid, OpenOddTime = when, OddType = "采购进货", FactPrice = price * count, DealPrice = paid, EmpId = 1 };
-            StockDetail line = new StockDetail { Id = sid + "-1", SmId = sid, CmId = cmid, Sprice = price, SCount = count, AllMoney = paid, PlanStockMoney = price * count, StockUserId = 1, DepotId = depotid, Pc = pc, Unit = "个" };
+            StockDetail line = new StockDetail { Id = sid + "-1", SmId = sid, CmId = cmid, Sprice = price, SCount = count, AllMoney = paid, PlanStockMoney = price * count, StockUserId = stockuserid, DepotId = depotid, Pc = pc, Unit = "个" };
             Assert.True(StockBLL.InStockAndDetail(main, new List<StockDetail> { line }, "jh", 1));
             return sid;
         }
