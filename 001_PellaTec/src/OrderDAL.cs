@@ -388,9 +388,8 @@ namespace PellaTec
         public static decimal GetSumCountOfOut(string id)
         {
             decimal count = 0;
-            // ExecuteScalar returns only the first matching row. When a sale line has several
-            // return lines, this is not their total. GetBackCountAndMoneyById sums them.
-            string sql = "select iif(isnull([scount]),0,[scount]) from v_orderdatadetail where [thsid]='" + SqlText(id) + "' ";
+            // Sums the counts of all return lines that point at this sale line (0 when none).
+            string sql = "select iif(isnull(sum([scount])),0,sum([scount])) from v_orderdatadetail where [thsid]='" + SqlText(id) + "' ";
             object o = "";
             o = db.GetExecuteScalarOle(sql);
             if (o != null)
