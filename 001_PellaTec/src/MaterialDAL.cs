@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Data;
+using YHVenditionModel;
 
 namespace PellaTec
 {
@@ -20,6 +21,28 @@ namespace PellaTec
             DataTable dt = new DataTable();
             dt = db.GetTableOle(sql);
             return dt;
+        }
+        #endregion
+
+        #region 报损
+        /// <summary>
+        /// 报损：记录损耗，并增加该库存的损耗量
+        /// </summary>
+        public static bool InsertMaterialLoss(MaterialLoss ml)
+        {
+            bool flag = true;
+            try
+            {
+                string sql = "insert into materialloss([lossquery],[operatedate],[operateman],[mark],[losstype],[storeid],[storeaddress],[materialid],[warehouseid]) values(?,?,?,?,?,?,?,?,?)";
+                db.GetExecuteNonQueryOle(sql, ml.LossQuery, ml.OperateDate, ml.OperateMan, ml.Mark, ml.LossType, ml.StoreId, ml.StoreAddress, ml.MaterialId, ml.WareHouseId);
+                string sql2 = "update t_warehouse set [lossquery]=iif(isnull([lossquery]),0,[lossquery])+? where [id]=?";
+                db.GetExecuteNonQueryOle(sql2, ml.LossQuery, ml.WareHouseId);
+            }
+            catch (Exception)
+            {
+                flag = false;
+            }
+            return flag;
         }
         #endregion
     }
