@@ -15,7 +15,7 @@ create table userlimt(uid int primary key,
   销售账目 yesno not null default 0, 拆分捆绑 yesno not null default 0,
   系统设置 yesno not null default 0, 修改密码 yesno not null default 0, 权限设置 yesno not null default 0, 数据库初始化 yesno not null default 0,
   数据库备份还原 yesno not null default 0);
-create table clientuser(id integer primary key autoincrement, clientname text, empluser text, empid int, clientphone text, clientaddress text, memo text);
+create table clientuser(id integer primary key autoincrement, clientname text, empluser text, empid int, clientPhone text, clientAddress text, memo text);
 create table stockuser(id integer primary key autoincrement, stockname text, person text, linkphone text, linkaddress text, memo text);
 create table sert(id integer primary key autoincrement, name text, fatherid int);
 create table commondity(id integer primary key autoincrement, stockid int, sertid int, name text, type text, unit text, color text,
@@ -38,7 +38,7 @@ create table orderdetail(id text primary key, omid text, cmid int, sprice money,
   warehouseid int, pc text, unit text, thsid text, shifoubue yesno not null default 0);
 create table t_increment(id int primary key, code int);
 create table DepotAllocated(daid integer primary key autoincrement, depottype text, inid int, outid int, changetime datetime, memo text,
-  dname text, warehouseid int, empid int, cmid int, incount int);
+  dname text, warehouseid int, empid int, cmid int, InCount int);
 create table t_inventory(id int primary key, oldquantity decimal, nowquantity decimal, quantity decimal, operatedate datetime,
   operatemanid int, materialid int, warehouseid int, mark text);
 create table t_splitbind(id integer primary key autoincrement, ymaterialid int, ycount int, munit text, mcount int,
@@ -86,7 +86,7 @@ create view v_orderprofit as
     m.clientid, cu.clientname
   from orderdetail od join ordermain m on od.omid = m.sid left join commondity c on od.cmid = c.id left join clientuser cu on m.clientid = cu.id;
 create view v_storageallocated as
-  select a.*, c.name, c.type, c.unit, o.depotname, o.depotaddress, i.depotname as dni, i.depotaddress as dai, e.empname
+  select a.*, c.name, c.type, c.unit, o.depotname as depotName, o.depotaddress as depotAddress, i.depotname as dni, i.depotaddress as dai, e.empname as empName
   from DepotAllocated a left join commondity c on a.cmid = c.id left join depot o on a.outid = o.id
     left join depot i on a.inid = i.id left join employee e on a.empid = e.empid;
 create view v_inventory_c_m as

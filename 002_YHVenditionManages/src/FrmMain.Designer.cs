@@ -99,6 +99,7 @@ namespace YHVenditionManages
             this.lblclose.BackColor = System.Drawing.Color.Transparent;
             this.lblclose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblclose.Image = global::YHVenditionManages.Properties.Resources.退出系统;
+            this.lblclose.Text = "退出系统";
             this.lblclose.Location = new System.Drawing.Point(776, 40);
             this.lblclose.Name = "lblclose";
             this.lblclose.Size = new System.Drawing.Size(86, 94);
@@ -112,6 +113,7 @@ namespace YHVenditionManages
             this.lblghyh.BackColor = System.Drawing.Color.Transparent;
             this.lblghyh.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblghyh.Image = global::YHVenditionManages.Properties.Resources.更换用户;
+            this.lblghyh.Text = "更换用户";
             this.lblghyh.Location = new System.Drawing.Point(687, 40);
             this.lblghyh.Name = "lblghyh";
             this.lblghyh.Size = new System.Drawing.Size(86, 94);
@@ -125,6 +127,7 @@ namespace YHVenditionManages
             this.lblrjbz.BackColor = System.Drawing.Color.Transparent;
             this.lblrjbz.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblrjbz.Image = global::YHVenditionManages.Properties.Resources.软件帮助;
+            this.lblrjbz.Text = "软件帮助";
             this.lblrjbz.Location = new System.Drawing.Point(598, 40);
             this.lblrjbz.Name = "lblrjbz";
             this.lblrjbz.Size = new System.Drawing.Size(86, 94);
@@ -138,6 +141,7 @@ namespace YHVenditionManages
             this.lblcwgl.BackColor = System.Drawing.Color.Transparent;
             this.lblcwgl.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblcwgl.Image = global::YHVenditionManages.Properties.Resources.财务管理;
+            this.lblcwgl.Text = "财务管理";
             this.lblcwgl.Location = new System.Drawing.Point(509, 40);
             this.lblcwgl.Name = "lblcwgl";
             this.lblcwgl.Size = new System.Drawing.Size(86, 94);
@@ -151,6 +155,7 @@ namespace YHVenditionManages
             this.lblspgl.BackColor = System.Drawing.Color.Transparent;
             this.lblspgl.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblspgl.Image = global::YHVenditionManages.Properties.Resources.商品管理;
+            this.lblspgl.Text = "商品管理";
             this.lblspgl.Location = new System.Drawing.Point(420, 40);
             this.lblspgl.Name = "lblspgl";
             this.lblspgl.Size = new System.Drawing.Size(86, 94);
@@ -261,6 +266,7 @@ namespace YHVenditionManages
             this.lb_xt.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lb_xt.Dock = System.Windows.Forms.DockStyle.Top;
             this.lb_xt.Image = global::YHVenditionManages.Properties.Resources.系统管理;
+            this.lb_xt.Text = "系统管理";
             this.lb_xt.Location = new System.Drawing.Point(0, 330);
             this.lb_xt.Name = "lb_xt";
             this.lb_xt.Size = new System.Drawing.Size(200, 66);
@@ -275,6 +281,7 @@ namespace YHVenditionManages
             this.lb_kctj.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lb_kctj.Dock = System.Windows.Forms.DockStyle.Top;
             this.lb_kctj.Image = global::YHVenditionManages.Properties.Resources.统计管理1;
+            this.lb_kctj.Text = "统计管理";
             this.lb_kctj.Location = new System.Drawing.Point(0, 264);
             this.lb_kctj.Name = "lb_kctj";
             this.lb_kctj.Size = new System.Drawing.Size(200, 66);
@@ -289,6 +296,7 @@ namespace YHVenditionManages
             this.lb_left_kc.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lb_left_kc.Dock = System.Windows.Forms.DockStyle.Top;
             this.lb_left_kc.Image = global::YHVenditionManages.Properties.Resources.库存管理;
+            this.lb_left_kc.Text = "库存管理";
             this.lb_left_kc.Location = new System.Drawing.Point(0, 198);
             this.lb_left_kc.Name = "lb_left_kc";
             this.lb_left_kc.Size = new System.Drawing.Size(200, 66);
@@ -303,6 +311,7 @@ namespace YHVenditionManages
             this.lb_left_xs.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lb_left_xs.Dock = System.Windows.Forms.DockStyle.Top;
             this.lb_left_xs.Image = global::YHVenditionManages.Properties.Resources.销售管理;
+            this.lb_left_xs.Text = "销售管理";
             this.lb_left_xs.Location = new System.Drawing.Point(0, 132);
             this.lb_left_xs.Name = "lb_left_xs";
             this.lb_left_xs.Size = new System.Drawing.Size(200, 66);
@@ -317,6 +326,7 @@ namespace YHVenditionManages
             this.lb_left_cg.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lb_left_cg.Dock = System.Windows.Forms.DockStyle.Top;
             this.lb_left_cg.Image = global::YHVenditionManages.Properties.Resources.采购管理;
+            this.lb_left_cg.Text = "采购管理";
             this.lb_left_cg.Location = new System.Drawing.Point(0, 66);
             this.lb_left_cg.Name = "lb_left_cg";
             this.lb_left_cg.Size = new System.Drawing.Size(200, 66);
@@ -331,6 +341,7 @@ namespace YHVenditionManages
             this.lb_jb.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lb_jb.Dock = System.Windows.Forms.DockStyle.Top;
             this.lb_jb.Image = global::YHVenditionManages.Properties.Resources.基本管理;
+            this.lb_jb.Text = "基本管理";
             this.lb_jb.Location = new System.Drawing.Point(0, 0);
             this.lb_jb.Name = "lb_jb";
             this.lb_jb.Size = new System.Drawing.Size(200, 66);
@@ -491,6 +502,7 @@ namespace YHVenditionManages
             // label1
             // 
             this.label1.Image = global::YHVenditionManages.Properties.Resources.控制台;
+            this.label1.Text = "控制台";
             this.label1.Location = new System.Drawing.Point(3, 43);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(16, 66);

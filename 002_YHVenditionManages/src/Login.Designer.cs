@@ -55,6 +55,7 @@ namespace YHVenditionManages
             // lb_submit
             // 
             this.lb_submit.Image = global::YHVenditionManages.Properties.Resources.登录;
+            this.lb_submit.Text = "登录";
             this.lb_submit.Location = new System.Drawing.Point(93, 219);
             this.lb_submit.Name = "lb_submit";
             this.lb_submit.Size = new System.Drawing.Size(62, 34);
@@ -66,6 +67,7 @@ namespace YHVenditionManages
             // lb_exit
             // 
             this.lb_exit.Image = global::YHVenditionManages.Properties.Resources.取消;
+            this.lb_exit.Text = "取消";
             this.lb_exit.Location = new System.Drawing.Point(175, 219);
             this.lb_exit.Name = "lb_exit";
             this.lb_exit.Size = new System.Drawing.Size(62, 34);

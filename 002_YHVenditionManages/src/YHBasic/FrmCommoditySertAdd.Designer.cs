@@ -112,6 +112,7 @@ namespace YHVenditionManages.YHBasic
             this.lblclose.BackColor = System.Drawing.Color.Transparent;
             this.lblclose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblclose.Image = global::YHVenditionManages.Properties.Resources.退出;
+            this.lblclose.Text = "退出";
             this.lblclose.Location = new System.Drawing.Point(269, 479);
             this.lblclose.Name = "lblclose";
             this.lblclose.Size = new System.Drawing.Size(78, 28);

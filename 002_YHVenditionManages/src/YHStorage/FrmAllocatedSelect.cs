@@ -71,6 +71,9 @@ namespace YHVenditionManages.YHStorage
             // bound of midnight on the end date would otherwise drop that day's transfers. The
             // warehouse filter passes the combo text as is, including the literal "全部" entry.
             this.bindingSource1.DataSource = DepotAllocatedBLL.GetAllocatedEntity(this.dtp_begin.Value.Date, this.dtp_end.Value.Date.AddDays(1.0), this.cb_depot.Text);
+            // Mono's grid maps its columns only when bound to a source that holds rows
+            this.dgAllocated.DataSource = null;
+            this.dgAllocated.DataSource = this.bindingSource1;
             // Checked after binding because the grid disallows user-added rows, so zero rows means
             // the query returned nothing.
             if (this.dgAllocated.Rows.Count <= 0)
@@ -174,6 +177,7 @@ namespace YHVenditionManages.YHStorage
             this.lblquery.BackColor = Color.Transparent;
             this.lblquery.Cursor = Cursors.Hand;
             this.lblquery.Image = YHVenditionManages.Properties.Resources.搜索;
+            this.lblquery.Text = "搜索";
             this.lblquery.Location = new Point(0x223, 0x48);
             this.lblquery.Name = "lblquery";
             this.lblquery.Size = new Size(0x55, 0x26);
@@ -184,6 +188,7 @@ namespace YHVenditionManages.YHStorage
             this.lbldb.BackColor = Color.Transparent;
             this.lbldb.Cursor = Cursors.Hand;
             this.lbldb.Image = YHVenditionManages.Properties.Resources.调拨;
+            this.lbldb.Text = "调拨";
             this.lbldb.Location = new Point(0x277, 0x45);
             this.lbldb.Name = "lbldb";
             this.lbldb.Size = new Size(0x58, 0x26);
@@ -194,6 +199,7 @@ namespace YHVenditionManages.YHStorage
             this.lblclose.BackColor = Color.Transparent;
             this.lblclose.Cursor = Cursors.Hand;
             this.lblclose.Image = YHVenditionManages.Properties.Resources.退出;
+            this.lblclose.Text = "退出";
             this.lblclose.Location = new Point(610, 0x1b4);
             this.lblclose.Name = "lblclose";
             this.lblclose.Size = new Size(100, 30);

@@ -285,6 +285,7 @@ namespace YHVenditionManages.YHSystem
             this.lbladdrole.BackColor = System.Drawing.Color.Transparent;
             this.lbladdrole.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbladdrole.Image = global::YHVenditionManages.Properties.Resources.保存权限;
+            this.lbladdrole.Text = "保存权限";
             this.lbladdrole.Location = new System.Drawing.Point(101, 402);
             this.lbladdrole.Name = "lbladdrole";
             this.lbladdrole.Size = new System.Drawing.Size(70, 33);
@@ -298,6 +299,7 @@ namespace YHVenditionManages.YHSystem
             this.lblclose.BackColor = System.Drawing.Color.Transparent;
             this.lblclose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblclose.Image = global::YHVenditionManages.Properties.Resources.退出;
+            this.lblclose.Text = "退出";
             this.lblclose.Location = new System.Drawing.Point(295, 402);
             this.lblclose.Name = "lblclose";
             this.lblclose.Size = new System.Drawing.Size(70, 33);
@@ -323,6 +325,7 @@ namespace YHVenditionManages.YHSystem
             this.lblcloset.BackColor = System.Drawing.Color.Transparent;
             this.lblcloset.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblcloset.Image = global::YHVenditionManages.Properties.Resources.退出;
+            this.lblcloset.Text = "取消";
             this.lblcloset.Location = new System.Drawing.Point(111, 66);
             this.lblcloset.Name = "lblcloset";
             this.lblcloset.Size = new System.Drawing.Size(70, 33);
@@ -334,6 +337,7 @@ namespace YHVenditionManages.YHSystem
             this.lbladd.BackColor = System.Drawing.Color.Transparent;
             this.lbladd.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbladd.Image = global::YHVenditionManages.Properties.Resources.添加;
+            this.lbladd.Text = "保存";
             this.lbladd.Location = new System.Drawing.Point(28, 68);
             this.lbladd.Name = "lbladd";
             this.lbladd.Size = new System.Drawing.Size(70, 33);

@@ -199,6 +199,7 @@ namespace YHVenditionManages.YHVendition
             // 
             this.lbladdold.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbladdold.Image = global::YHVenditionManages.Properties.Resources.添加商品;
+            this.lbladdold.Text = "添加商品";
             this.lbladdold.Location = new System.Drawing.Point(540, 8);
             this.lbladdold.Name = "lbladdold";
             this.lbladdold.Size = new System.Drawing.Size(73, 33);
@@ -212,6 +213,7 @@ namespace YHVenditionManages.YHVendition
             this.lbldelete.BackColor = System.Drawing.Color.Transparent;
             this.lbldelete.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbldelete.Image = global::YHVenditionManages.Properties.Resources.删除;
+            this.lbldelete.Text = "删除";
             this.lbldelete.Location = new System.Drawing.Point(619, 7);
             this.lbldelete.Name = "lbldelete";
             this.lbldelete.Size = new System.Drawing.Size(72, 32);
@@ -339,7 +341,7 @@ namespace YHVenditionManages.YHVendition
             // 
             // Column2
             // 
-            this.Column2.DataPropertyName = "cmid";
+            this.Column2.DataPropertyName = "CmId";
             this.Column2.HeaderText = "id";
             this.Column2.Name = "Column2";
             this.Column2.ReadOnly = true;
@@ -347,49 +349,49 @@ namespace YHVenditionManages.YHVendition
             // 
             // Column3
             // 
-            this.Column3.DataPropertyName = "name";
+            this.Column3.DataPropertyName = "Name";
             this.Column3.HeaderText = "商品名称";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
             // 
             // Column1
             // 
-            this.Column1.DataPropertyName = "pc";
+            this.Column1.DataPropertyName = "Pc";
             this.Column1.HeaderText = "批次";
             this.Column1.Name = "Column1";
             this.Column1.ReadOnly = true;
             // 
             // Column4
             // 
-            this.Column4.DataPropertyName = "unit";
+            this.Column4.DataPropertyName = "Unit";
             this.Column4.HeaderText = "单位";
             this.Column4.Name = "Column4";
             this.Column4.ReadOnly = true;
             // 
             // Column5
             // 
-            this.Column5.DataPropertyName = "type";
+            this.Column5.DataPropertyName = "Type";
             this.Column5.HeaderText = "规格型号";
             this.Column5.Name = "Column5";
             this.Column5.ReadOnly = true;
             // 
             // Column6
             // 
-            this.Column6.DataPropertyName = "sprice";
+            this.Column6.DataPropertyName = "SPrice";
             this.Column6.HeaderText = "单价";
             this.Column6.Name = "Column6";
             this.Column6.ReadOnly = true;
             // 
             // Column7
             // 
-            this.Column7.DataPropertyName = "scount";
+            this.Column7.DataPropertyName = "SCount";
             this.Column7.HeaderText = "数量";
             this.Column7.Name = "Column7";
             this.Column7.ReadOnly = true;
             // 
             // Column8
             // 
-            this.Column8.DataPropertyName = "allmoney";
+            this.Column8.DataPropertyName = "AllMoney";
             this.Column8.HeaderText = "实付金额";
             this.Column8.Name = "Column8";
             this.Column8.ReadOnly = true;
@@ -397,7 +399,7 @@ namespace YHVenditionManages.YHVendition
             // planordmoney
             // 
             this.planordmoney.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.planordmoney.DataPropertyName = "planordmoney";
+            this.planordmoney.DataPropertyName = "PlanOrdMoney";
             this.planordmoney.HeaderText = "计划销售金额";
             this.planordmoney.Name = "planordmoney";
             this.planordmoney.ReadOnly = true;
@@ -405,7 +407,7 @@ namespace YHVenditionManages.YHVendition
             // 
             // Column10
             // 
-            this.Column10.DataPropertyName = "memo";
+            this.Column10.DataPropertyName = "Memo";
             this.Column10.HeaderText = "备注";
             this.Column10.Name = "Column10";
             this.Column10.ReadOnly = true;
@@ -415,6 +417,7 @@ namespace YHVenditionManages.YHVendition
             this.lbladd.BackColor = System.Drawing.Color.Transparent;
             this.lbladd.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbladd.Image = global::YHVenditionManages.Properties.Resources.添加;
+            this.lbladd.Text = "保存";
             this.lbladd.Location = new System.Drawing.Point(528, 450);
             this.lbladd.Name = "lbladd";
             this.lbladd.Size = new System.Drawing.Size(74, 31);
@@ -428,6 +431,7 @@ namespace YHVenditionManages.YHVendition
             this.lblclose.BackColor = System.Drawing.Color.Transparent;
             this.lblclose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblclose.Image = global::YHVenditionManages.Properties.Resources.退出;
+            this.lblclose.Text = "退出";
             this.lblclose.Location = new System.Drawing.Point(608, 450);
             this.lblclose.Name = "lblclose";
             this.lblclose.Size = new System.Drawing.Size(75, 30);

@@ -284,6 +284,9 @@ namespace YHVenditionManages.YHVendition
             // is assigned again.
             bindingSource1.DataSource = null;
             bindingSource1.DataSource = order;
+            // Mono's grid maps its columns only when bound to a source that holds rows
+            dgdetail.DataSource = null;
+            dgdetail.DataSource = bindingSource1;
         }
 
         private void label10_MouseEnter(object sender, EventArgs e)

@@ -28,6 +28,7 @@ namespace YHVenditionManages.YHVendition
             this.lb_th.BackColor = System.Drawing.Color.Transparent;
             this.lb_th.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lb_th.Image = global::YHVenditionManages.Properties.Resources.顾客退货;
+            this.lb_th.Text = "顾客退货";
             this.lb_th.Location = new System.Drawing.Point(325, 152);
             this.lb_th.Name = "lb_th";
             this.lb_th.Size = new System.Drawing.Size(173, 46);
@@ -41,6 +42,7 @@ namespace YHVenditionManages.YHVendition
             this.lblxsbe.BackColor = System.Drawing.Color.Transparent;
             this.lblxsbe.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblxsbe.Image = global::YHVenditionManages.Properties.Resources.销售管理a;
+            this.lblxsbe.Text = "销售补额";
             this.lblxsbe.Location = new System.Drawing.Point(211, 264);
             this.lblxsbe.Name = "lblxsbe";
             this.lblxsbe.Size = new System.Drawing.Size(202, 65);
@@ -54,6 +56,7 @@ namespace YHVenditionManages.YHVendition
             this.lblthcx.BackColor = System.Drawing.Color.Transparent;
             this.lblthcx.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblthcx.Image = global::YHVenditionManages.Properties.Resources.退货查询;
+            this.lblthcx.Text = "退货查询";
             this.lblthcx.Location = new System.Drawing.Point(334, 401);
             this.lblthcx.Name = "lblthcx";
             this.lblthcx.Size = new System.Drawing.Size(173, 46);
@@ -67,6 +70,7 @@ namespace YHVenditionManages.YHVendition
             this.lblxscx.BackColor = System.Drawing.Color.Transparent;
             this.lblxscx.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblxscx.Image = global::YHVenditionManages.Properties.Resources.销售查询;
+            this.lblxscx.Text = "销售单查询";
             this.lblxscx.Location = new System.Drawing.Point(124, 401);
             this.lblxscx.Name = "lblxscx";
             this.lblxscx.Size = new System.Drawing.Size(173, 46);
@@ -81,6 +85,7 @@ namespace YHVenditionManages.YHVendition
             this.lb_xs.BackColor = System.Drawing.Color.Transparent;
             this.lb_xs.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lb_xs.Image = global::YHVenditionManages.Properties.Resources.商品销售;
+            this.lb_xs.Text = "商品销售";
             this.lb_xs.Location = new System.Drawing.Point(115, 152);
             this.lb_xs.Name = "lb_xs";
             this.lb_xs.Size = new System.Drawing.Size(173, 46);
