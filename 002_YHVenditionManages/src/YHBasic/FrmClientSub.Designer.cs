@@ -292,7 +292,7 @@ namespace YHVenditionManages.YHBasic
             {
                 tb_Name.Text = dtclient .Rows[0]["clientname"].ToString();
                 tb_lxr.Text = dtclient .Rows[0]["empluser"].ToString();
-                cb_emp.SelectedValue = dtclient .Rows[0]["empid"].ToString();
+                BasicUi.SelectValue(cb_emp, dtclient .Rows[0]["empid"]);
                 tb_dianhua.Text = dtclient .Rows[0]["clientphone"].ToString();
                 tb_Address.Text = dtclient .Rows[0]["clientaddress"].ToString();
                 tb_memo.Text = dtclient.Rows[0]["memo"].ToString();
@@ -354,7 +354,7 @@ namespace YHVenditionManages.YHBasic
                 _clientuser.Id = clientid;
                 _clientuser.ClientName = tb_Name.Text.Trim();
                 _clientuser.EmpLuser = tb_lxr.Text.Trim();
-                _clientuser.EmpId = (int)cb_emp.SelectedValue;
+                _clientuser.EmpId = Convert.ToInt32(cb_emp.SelectedValue);
                 _clientuser.ClientPhone  = tb_dianhua.Text ;
                 _clientuser.ClientAddress = tb_Address.Text;
                 _clientuser.MeMo = tb_memo.Text;
@@ -377,7 +377,7 @@ namespace YHVenditionManages.YHBasic
             ClientUser _clientuser1 = new ClientUser();
             _clientuser1.ClientName = tb_Name.Text.Trim();
             _clientuser1.EmpLuser = tb_lxr.Text.Trim();
-            _clientuser1.EmpId = (int)cb_emp.SelectedValue;
+            _clientuser1.EmpId = Convert.ToInt32(cb_emp.SelectedValue);
             _clientuser1.ClientPhone = tb_dianhua.Text;
             _clientuser1.ClientAddress = tb_Address.Text;
             _clientuser1.MeMo = tb_memo.Text;

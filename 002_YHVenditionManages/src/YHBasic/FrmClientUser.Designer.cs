@@ -29,6 +29,8 @@ namespace YHVenditionManages.YHBasic
             this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.新增客户ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.修改客户ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.删除客户ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dg_client)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
@@ -154,9 +156,11 @@ namespace YHVenditionManages.YHBasic
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.新增客户ToolStripMenuItem});
+            this.新增客户ToolStripMenuItem,
+            this.修改客户ToolStripMenuItem,
+            this.删除客户ToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(119, 26);
+            this.contextMenuStrip1.Size = new System.Drawing.Size(119, 70);
             // 
             // 新增客户ToolStripMenuItem
             // 
@@ -164,6 +168,20 @@ namespace YHVenditionManages.YHBasic
             this.新增客户ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
             this.新增客户ToolStripMenuItem.Text = "新增客户";
             this.新增客户ToolStripMenuItem.Click += new System.EventHandler(this.新增ToolStripMenuItem_Click);
+            // 
+            // 修改客户ToolStripMenuItem
+            // 
+            this.修改客户ToolStripMenuItem.Name = "修改客户ToolStripMenuItem";
+            this.修改客户ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.修改客户ToolStripMenuItem.Text = "修改客户";
+            this.修改客户ToolStripMenuItem.Click += new System.EventHandler(this.修改客户ToolStripMenuItem_Click);
+            // 
+            // 删除客户ToolStripMenuItem
+            // 
+            this.删除客户ToolStripMenuItem.Name = "删除客户ToolStripMenuItem";
+            this.删除客户ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.删除客户ToolStripMenuItem.Text = "删除客户";
+            this.删除客户ToolStripMenuItem.Click += new System.EventHandler(this.删除客户ToolStripMenuItem_Click);
             // 
             // FrmClientUser
             // 
@@ -203,6 +221,8 @@ namespace YHVenditionManages.YHBasic
         private System.Windows.Forms.DataGridViewTextBoxColumn Column5;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem 新增客户ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 修改客户ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 删除客户ToolStripMenuItem;
         private System.Windows.Forms.BindingSource bindingSource1;
     }
 }

@@ -52,10 +52,52 @@ namespace YHVenditionManages.YHBasic
 
        #endregion
 
+       #region 修改、删除客户
+
+        private void 修改客户ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (dg_client.CurrentRow == null) return;
+            FrmClientSub frms = new FrmClientSub(int.Parse(dg_client.CurrentRow.Cells[0].Value.ToString()));
+            frms.StartPosition = FormStartPosition.CenterScreen;
+            if (frms.ShowDialog() == DialogResult.OK)
+            {
+                DataBind(this.txtclient.Text.Trim());
+            }
+        }
+
+        /// <summary>
+        /// 客户已有销售单据时不能删除
+        /// </summary>
+        private void 删除客户ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (dg_client.CurrentRow == null) return;
+            int clientid = int.Parse(dg_client.CurrentRow.Cells[0].Value.ToString());
+            if (OrderBLL.GetClientFromOrderMain(clientid))
+            {
+                MessageBox.Show("该客户已有销售单据，不能删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (MessageBox.Show("您确定要执行删除操作吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                if (ClientUserBLL.DeleteClientById(clientid) > 0)
+                {
+                    MessageBox.Show("客户信息删除成功！");
+                }
+                DataBind(this.txtclient.Text.Trim());
+            }
+        }
+
+       #endregion
+
        #region 新增客户
 
         private void 新增ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (ClientUserBLL.GetClientUserForTop5())
+            {
+                MessageBox.Show("试用版软件最多添加5条客户信息！");
+                return;
+            }
             FrmClientSub frms = new FrmClientSub();
             frms.StartPosition = FormStartPosition.CenterScreen;
             if (frms.ShowDialog() == DialogResult.OK)

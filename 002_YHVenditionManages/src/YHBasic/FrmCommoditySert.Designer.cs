@@ -47,6 +47,7 @@ namespace YHVenditionManages.YHBasic
             this.btnadd.TabIndex = 2;
             this.btnadd.Text = "添加类别";
             this.btnadd.UseVisualStyleBackColor = true;
+            this.btnadd.Click += new System.EventHandler(this.btnadd_Click);
             // 
             // btnclose
             // 
