@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using Xunit;
 using YHVenditionBLL;
@@ -9,11 +8,9 @@ namespace YHVendition.Tests
 {
     public class BasicTests : TestDb
     {
-        private static string U(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
         private static Emoloyee NewEmployee()
         {
-            string no = U("e");
+            string no = Unique("e");
             return new Emoloyee { EmpNumber = no, EmpName = no, Sex = "男", Duty = "店员", Date = DateTime.Today, LinkPhone = "1", State = 1, RoleId = 1, PassWord = "p" };
         }
 
@@ -23,10 +20,21 @@ namespace YHVendition.Tests
             return Convert.ToInt32(StockUserBLL.GetStockUser(name).Rows[0]["id"]);
         }
 
-        private static int NewDepot(string name)
+        [Fact]
+        public void ClientIsAddedFoundEditedAndDeleted()
         {
-            DepotBLL.InsertDepot(new Depot { DepotName = name, DepotAddress = "路", EmplId = 1 });
-            return Convert.ToInt32(DepotBLL.GetDepotByName(name).Rows[0]["id"]);
+            string name = Unique("客户");
+            Assert.True(ClientUserBLL.InsertClientUser(new ClientUser { ClientName = name, EmpLuser = "张三", EmpId = 1, ClientPhone = "1", ClientAddress = "地址" }));
+            DataTable found = ClientUserBLL.GetClientData(name);
+            Assert.Equal(1, found.Rows.Count);
+            Assert.Equal("管理员", found.Rows[0]["empname"].ToString());
+            int id = int.Parse(found.Rows[0]["id"].ToString());
+
+            Assert.True(ClientUserBLL.UpdateClientUserByID(new ClientUser { Id = id, ClientName = name, EmpLuser = "李四", EmpId = 1, ClientPhone = "2", ClientAddress = "新址" }));
+            Assert.Equal("李四", ClientUserBLL.GetClientByID(id.ToString()).Rows[0]["empluser"].ToString());
+
+            Assert.Equal(1, ClientUserBLL.DeleteClientById(id));
+            Assert.Equal(0, ClientUserBLL.GetClientData(name).Rows.Count);
         }
 
         [Fact]
@@ -35,7 +43,7 @@ namespace YHVendition.Tests
             Emoloyee em = NewEmployee();
             Assert.False(EmployeeBLL.GetEmployeeByNumber(em.EmpNumber));
             Assert.Equal(1, EmployeeBLL.InsertEmployee(em));
-            Assert.True(EmployeeBLL.GetEmployeeByNumber(em.EmpNumber));     // the add form now refuses this number
+            Assert.True(EmployeeBLL.GetEmployeeByNumber(em.EmpNumber));
             DataRow row = EmployeeBLL.GetEmployee(em.EmpName).Rows[0];
             Assert.Equal("系统管理员", row["rolename"]);
             Assert.Equal(DateTime.Today, (DateTime)row["date"]);
@@ -48,18 +56,32 @@ namespace YHVendition.Tests
         }
 
         [Fact]
+        public void CategoryIsAddedUnderItsFatherRenamedAndDeleted()
+        {
+            string name = Unique("类别");
+            Assert.Equal(1, SertBLL.InsertSert(name, "1"));
+            DataRow[] added = SertBLL.GetSertByFatherId(1).Select("name='" + name + "'");
+            Assert.Single(added);
+            string id = added[0]["id"].ToString();
+
+            Assert.Equal(1, SertBLL.UpdateSert(name + "改", id));
+            Assert.Equal(name + "改", SertBLL.GetSertById(id).Rows[0]["name"].ToString());
+
+            Assert.Equal(1, SertBLL.DeleteSert(id));
+            Assert.Equal(0, SertBLL.GetSertById(id).Rows.Count);
+            Assert.Single(SertBLL.GetSert().Select("name='全部' and fatherid=0"));
+        }
+
+        [Fact]
         public void ProductAddRefusesDuplicateAndCategoryFilterTakesSubtree()
         {
-            string root = SertBLL.GetSert().Select("name='全部' and fatherid=0")[0]["id"].ToString();
-            string a = U("类"), b = U("类");
-            SertBLL.InsertSert(a, root);
-            string aId = SertBLL.GetSertByFatherId(int.Parse(root)).Select("name='" + a + "'")[0]["id"].ToString();
+            string a = Unique("类"), b = Unique("类");
+            SertBLL.InsertSert(a, "1");
+            string aId = SertBLL.GetSertByFatherId(1).Select("name='" + a + "'")[0]["id"].ToString();
             SertBLL.InsertSert(b, aId);
             string bId = SertBLL.GetSertByFatherId(int.Parse(aId)).Rows[0]["id"].ToString();
-            Assert.Equal(1, SertBLL.UpdateSert(b + "改", bId));
-            Assert.Equal(b + "改", SertBLL.GetSertById(bId).Rows[0]["name"]);
 
-            string name = U("奶粉");
+            string name = Unique("奶粉");
             Assert.False(CommondityBLL.SelectCommondityByNameAndType(name, "900g"));
             Commondity cm = new Commondity { SertId = int.Parse(bId), Name = name, Type = "900g", Unit = "罐", InPrice = 12.5m, OutPrice = 20m, Discount = 100 };
             Assert.Equal(1, CommondityBLL.InsertCommondity(cm));
@@ -72,12 +94,11 @@ namespace YHVendition.Tests
         [Fact]
         public void SupplierAddEditSearchDelete()
         {
-            string name = U("供");
+            string name = Unique("供");
             int id = NewSupplier(name);
             StockUser su = new StockUser { Id = id, StockName = name, Person = "李", LinkPhone = "2", LinkAddress = "街", Memo = "m" };
             Assert.Equal(1, StockUserBLL.UpdateStockUser(su));
             Assert.Equal("李", StockUserBLL.GetStockUserById(id).Rows[0]["person"]);
-            Assert.False(StockBLL.GetStockUserFromStockDetail(id));
             Assert.Equal(1, StockUserBLL.DeleteStockUserById(id));
             Assert.Equal(0, StockUserBLL.GetStockUser(name).Rows.Count);
         }
@@ -85,12 +106,11 @@ namespace YHVendition.Tests
         [Fact]
         public void DepotAddEditSearchDelete()
         {
-            string name = U("库");
+            string name = Unique("库");
             int id = NewDepot(name);
             Assert.Equal("管理员", DepotBLL.GetDepotByName(name).Rows[0]["empname"]);
             Assert.Equal(1, DepotBLL.UpdateDepot(new Depot { Id = id, DepotName = name, DepotAddress = "新址", EmplId = 1 }));
             Assert.Equal("新址", DepotBLL.GetDepotById(id).Rows[0]["depotaddress"]);
-            Assert.False(DepotBLL.GetDepotFromWarehouse(id));
             Assert.Equal(1, DepotBLL.DeleteDepotById(id));
             Assert.Equal(0, DepotBLL.GetDepotById(id).Rows.Count);
         }
@@ -98,18 +118,16 @@ namespace YHVendition.Tests
         [Fact]
         public void DeleteGuardsSeeOrdersPurchasesAndStock()
         {
-            string client = U("客");
-            ClientUserBLL.InsertClientUser(new ClientUser { ClientName = client, EmpLuser = "赵", EmpId = 1, ClientPhone = "1", ClientAddress = "路" });
+            string client = Unique("客");
+            ClientUserBLL.InsertClientUser(new ClientUser { ClientName = client, EmpId = 1 });
             int clientId = Convert.ToInt32(ClientUserBLL.GetClientData(client).Rows[0]["id"]);
             Assert.False(OrderBLL.GetClientFromOrderMain(clientId));
-            OrderMain om = new OrderMain { SId = U("xs"), ClientId = clientId, OddType = "xs", OpenOddTime = DateTime.Now, OpenOddEndTime = DateTime.Now, EmpId = 1 };
-            Assert.True(OrderBLL.InsertOrderAndDetail(om, new List<OrderDetail>(), "xs", 1));
+            OrderMain om = new OrderMain { SId = Unique("xs"), ClientId = clientId, OddType = "订单销售", OpenOddTime = DateTime.Now, OpenOddEndTime = DateTime.Now, EmpId = 1 };
+            Assert.True(OrderBLL.InsertOrderAndDetail(om, new System.Collections.Generic.List<OrderDetail>(), "xs", 1));
             Assert.True(OrderBLL.GetClientFromOrderMain(clientId));
 
-            int supplier = NewSupplier(U("供")), depot = NewDepot(U("库"));
-            StockMain sm = new StockMain { Sid = U("jh"), OpenOddTime = DateTime.Now, OddType = "jh", EmpId = 1 };
-            StockDetail sd = new StockDetail { Id = U("sd"), SmId = sm.Sid, CmId = 1, SCount = 3, Sprice = 1m, StockUserId = supplier, DepotId = depot, Pc = "P1", Unit = "个" };
-            Assert.True(StockBLL.InStockAndDetail(sm, new List<StockDetail> { sd }, "jh", 1));
+            int supplier = NewSupplier(Unique("供")), depot = NewDepot(Unique("库"));
+            Buy(NewProduct(Unique("品")), "P1", 3, 1, 3, DateTime.Now, depot, supplier);
             Assert.True(StockBLL.GetStockUserFromStockDetail(supplier));
             Assert.True(DepotBLL.GetDepotFromWarehouse(depot));
         }
@@ -117,24 +135,14 @@ namespace YHVendition.Tests
         [Fact]
         public void TrialLimitsTurnOnAtFiveRows()
         {
-            while (EmployeeBLL.GetEmployee("").Rows.Count < 5)
-            {
-                Assert.False(EmployeeBLL.GetEmployeeForTop5());
-                EmployeeBLL.InsertEmployee(NewEmployee());
-            }
-            Assert.True(EmployeeBLL.GetEmployeeForTop5());
-            while (CommondityBLL.GetCommondityByName("").Rows.Count < 5)
-            {
-                Assert.False(CommondityBLL.GetCommondityForTop5());
-                CommondityBLL.InsertCommondity(new Commondity { Name = U("品"), Type = "t", Unit = "个" });
-            }
-            Assert.True(CommondityBLL.GetCommondityForTop5());
-            while (DepotBLL.GetDepotByName("").Rows.Count < 5)
-            {
-                Assert.False(DepotBLL.GetDepotForTop5());
-                NewDepot(U("库"));
-            }
-            Assert.True(DepotBLL.GetDepotForTop5());
+            FiveRowLimit(() => ClientUserBLL.GetClientData(""), "id", id => ClientUserBLL.DeleteClientById(int.Parse(id)),
+                () => ClientUserBLL.InsertClientUser(new ClientUser { ClientName = Unique("客户"), EmpId = 1 }), ClientUserBLL.GetClientUserForTop5);
+            FiveRowLimit(() => EmployeeBLL.GetEmployee(""), "empid", id => EmployeeBLL.DeleteEmployeeById(int.Parse(id)),
+                () => EmployeeBLL.InsertEmployee(NewEmployee()), EmployeeBLL.GetEmployeeForTop5);
+            FiveRowLimit(() => CommondityBLL.GetCommondityByName(""), "id", id => CommondityBLL.DeleteComm(id),
+                () => NewProduct(Unique("品")), CommondityBLL.GetCommondityForTop5);
+            FiveRowLimit(() => DepotBLL.GetDepotByName(""), "id", id => DepotBLL.DeleteDepotById(int.Parse(id)),
+                () => NewDepot(Unique("库")), DepotBLL.GetDepotForTop5);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Xunit;
 using YHVenditionBLL;
 
@@ -25,20 +26,35 @@ namespace YHVendition.Tests
         }
 
         [Fact]
-        public void CustomerReturnRaisesTheReturnedInColumns()
+        public void CustomerReturnsRaiseTheReturnedInColumnsAndTheCountReturned()
         {
             int cmid = NewProduct(Unique("奶瓶"));
             Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
             DataRow stock = Stock(cmid, "P1");
             string sale = Sell(stock, 4, 10, 40, DateTime.Now);
 
+            Assert.Equal(0, OrderBLL.GetSumCountOfOut(sale + "-1"));
             ReturnSale(sale, stock, 2, 20, DateTime.Now);
+            ReturnSale(sale, stock, 1, 10, DateTime.Now);
 
             stock = Stock(cmid, "P1");
-            Assert.Equal(2, Number(stock["backinquery"]));
-            Assert.Equal(20, Number(stock["planbackoutmoney"]));
-            Assert.Equal(20, Number(stock["backoutmoney"]));
-            Assert.Equal(2, OrderBLL.GetSumCountOfOut(sale + "-1"));
+            Assert.Equal(3, Number(stock["backinquery"]));
+            Assert.Equal(30, Number(stock["planbackoutmoney"]));
+            Assert.Equal(30, Number(stock["backoutmoney"]));
+            Assert.Equal(3, OrderBLL.GetSumCountOfOut(sale + "-1"));
+        }
+
+        [Fact]
+        public void SellableListHoldsRowsWithGoodsFoundByName()
+        {
+            string name = Unique("奶瓶");
+            int cmid = NewProduct(name);
+            Buy(cmid, "P1", 5, 5, 25, DateTime.Now);
+            Buy(cmid, "P2", 3, 5, 15, DateTime.Now);
+            Sell(Stock(cmid, "P2"), 3, 10, 30, DateTime.Now);
+
+            DataTable left = WareHouseBLL.GetWareHouseToolsByName(name.Substring(0, 4));
+            Assert.Equal(new[] { "P1" }, left.Select("materialid=" + cmid).Select(r => r["pc"].ToString()));
         }
 
         [Fact]

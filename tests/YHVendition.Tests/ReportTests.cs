@@ -41,7 +41,11 @@ namespace YHVendition.Tests
             {
                 DataTable dt = OrderBLL.GetOrderOfTable(period, DateTime.MinValue, DateTime.MinValue);
                 Assert.True(Has(dt, "omid", now) && !Has(dt, "omid", old));
+                DataRow sale = dt.Select("omid='" + now + "'")[0];
+                Assert.Equal(20, Number(sale["allmoneys"]));
+                Assert.Equal(10, Number(sale["profits"]));
             }
+            Assert.Equal(15 - 10, decimal.Parse(OrderBLL.GetOrderDetailByMaterialid(cmid)));
             InRangeOnly((b, e) => OrderBLL.GetOrderOfTable("time", b, e), "omid", old, now);
             InRangeOnly((b, e) => OrderBLL.GetOrderManagers("time", b, e), "id", old + "-1", now + "-1");
             DataTable today = OrderBLL.GetOrderManagers("today", DateTime.MinValue, DateTime.MinValue);
@@ -95,6 +99,11 @@ namespace YHVendition.Tests
             string oldCount = count(Old), nowCount = count(DateTime.Now);
             InRangeOnly((b, e) => InventoryBLL.GetMadeInventory(b, e, 1), "id", oldCount, nowCount);
             Assert.True(Has(InventoryBLL.GetMadeInventory(DateTime.Now, DateTime.Now, 0), "id", oldCount));
+
+            string oldLoss = Unique("报损"), nowLoss = Unique("报损");
+            MaterialBLL.InsertMaterialLoss(new MaterialLoss { LossQuery = 1, OperateDate = Old, Mark = oldLoss, MaterialId = cmid, WareHouseId = wid });
+            MaterialBLL.InsertMaterialLoss(new MaterialLoss { LossQuery = 1, OperateDate = DateTime.Now, Mark = nowLoss, MaterialId = cmid, WareHouseId = wid });
+            InRangeOnly(MaterialBLL.GetVMaterial, "mark", oldLoss, nowLoss);
         }
     }
 }

@@ -66,14 +66,27 @@ namespace YHVendition.Tests
         }
 
         [Fact]
-        public void WarningListsAProductBelowItsLowest()
+        public void WarningListsAProductBelowItsLowestUntilTheLowestIsLowered()
         {
             int low = NewProduct(Unique("口水巾"), 5), enough = NewProduct(Unique("口水巾"), 5);
             Buy(low, "P1", 3, 5, 15, DateTime.Now);
             Buy(enough, "P1", 5, 5, 25, DateTime.Now);
-            DataTable warnings = WareHouseBLL.GetWareHouseWarning();
-            Assert.Single(warnings.Select("materialid=" + low));
-            Assert.Empty(warnings.Select("materialid=" + enough));
+            Assert.Single(WareHouseBLL.GetWareHouseWarning().Select("materialid=" + low));
+            Assert.Empty(WareHouseBLL.GetWareHouseWarning().Select("materialid=" + enough));
+            CommondityBLL.UpdateLowest(low, 3);
+            Assert.Empty(WareHouseBLL.GetWareHouseWarning().Select("materialid=" + low));
+        }
+
+        [Fact]
+        public void LossLowersWhatTheRowHolds()
+        {
+            string name = Unique("围嘴");
+            int cmid = NewProduct(name);
+            Buy(cmid, "P1", 12, 5, 60, DateTime.Now);
+            MaterialLoss loss = new MaterialLoss { LossQuery = 3, OperateDate = DateTime.Now, OperateMan = "管理员", LossType = "损坏", MaterialId = cmid, WareHouseId = Convert.ToInt32(Stock(cmid, "P1")["id"]) };
+            Assert.True(MaterialBLL.InsertMaterialLoss(loss));
+            Assert.Equal(3, Number(Stock(cmid, "P1")["lossquery"]));
+            Assert.Equal(9, Number(WareHouseBLL.GetWareHouseToolsByName(name).Rows[0]["wquerys"]));
         }
     }
 }

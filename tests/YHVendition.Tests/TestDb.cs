@@ -88,6 +88,23 @@ namespace YHVendition.Tests
             return sid;
         }
 
+        /// <summary>A trial limit: off at four rows, on at five (rows past four are deleted first).</summary>
+        protected static void FiveRowLimit(Func<DataTable> rows, string id, Action<string> delete, Action add, Func<bool> limit)
+        {
+            DataTable dt = rows();
+            for (int i = dt.Rows.Count - 1; i >= 4; i--)
+            {
+                delete(dt.Rows[i][id].ToString());
+            }
+            for (int i = rows().Rows.Count; i < 4; i++)
+            {
+                add();
+            }
+            Assert.False(limit());
+            add();
+            Assert.True(limit());
+        }
+
         protected static decimal Number(object value)
         {
             return value is DBNull ? 0 : Convert.ToDecimal(value);
