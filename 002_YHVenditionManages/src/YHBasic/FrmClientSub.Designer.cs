@@ -292,7 +292,7 @@ namespace YHVenditionManages.YHBasic
             {
                 tb_Name.Text = dtclient .Rows[0]["clientname"].ToString();
                 tb_lxr.Text = dtclient .Rows[0]["empluser"].ToString();
-                BasicUi.SelectValue(cb_emp, dtclient .Rows[0]["empid"]);
+                YHVenditionManages.Controls.FormUi.SelectValue(cb_emp, dtclient .Rows[0]["empid"]);
                 tb_dianhua.Text = dtclient .Rows[0]["clientphone"].ToString();
                 tb_Address.Text = dtclient .Rows[0]["clientaddress"].ToString();
                 tb_memo.Text = dtclient.Rows[0]["memo"].ToString();

@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
+using System.Data;
 using System.Windows.Forms;
 using YHVenditionBLL;
-using static YHVenditionManages.YHBasic.BasicUi;
+using YHVenditionManages.Controls;
+using R = YHVenditionManages.Properties.Resources;
 
 namespace YHVenditionManages.YHBasic
 {
@@ -41,9 +42,7 @@ namespace YHVenditionManages.YHBasic
         /// </summary>
         private void lblsert_Click(object sender, EventArgs e)
         {
-            FrmCommoditySert frms = new FrmCommoditySert(tb_sert, 1);
-            frms.StartPosition = FormStartPosition.CenterScreen;
-            frms.ShowDialog();
+            FormUi.Edit(new FrmCommoditySert(tb_sert, 1));
             List<string> li = tb_sert.Tag as List<string>;
             if (li != null)
             {
@@ -59,9 +58,7 @@ namespace YHVenditionManages.YHBasic
                 MessageBox.Show("试用版软件最多添加5条商品信息！");
                 return;
             }
-            FrmCommoditySub frms = new FrmCommoditySub();
-            frms.StartPosition = FormStartPosition.CenterScreen;
-            if (frms.ShowDialog() == DialogResult.OK)
+            if (FormUi.Edit(new FrmCommoditySub()))
             {
                 DataBind();
             }
@@ -69,10 +66,8 @@ namespace YHVenditionManages.YHBasic
 
         private void lblupdate_Click(object sender, EventArgs e)
         {
-            if (dg_comm.CurrentRow == null) return;
-            FrmCommoditySub frms = new FrmCommoditySub(CurrentId(dg_comm));
-            frms.StartPosition = FormStartPosition.CenterScreen;
-            if (frms.ShowDialog() == DialogResult.OK)
+            DataRow r = FormUi.Current(dg_comm);
+            if (r != null && FormUi.Edit(new FrmCommoditySub(Convert.ToInt32(r["id"]))))
             {
                 DataBind();
             }
@@ -80,10 +75,10 @@ namespace YHVenditionManages.YHBasic
 
         private void lbldel_Click(object sender, EventArgs e)
         {
-            if (dg_comm.CurrentRow == null) return;
-            if (MessageBox.Show("您确定要执行删除操作吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            DataRow r = FormUi.Current(dg_comm);
+            if (r != null && FormUi.Confirm("删除"))
             {
-                if (CommondityBLL.DeleteComm(CurrentId(dg_comm).ToString()) > 0)
+                if (CommondityBLL.DeleteComm(r["id"].ToString()) > 0)
                 {
                     MessageBox.Show("商品信息删除成功！");
                 }
@@ -91,43 +86,24 @@ namespace YHVenditionManages.YHBasic
             }
         }
 
-        private void lblsertadd_Click(object sender, EventArgs e)
-        {
-            FrmCommoditySertAdd frms = new FrmCommoditySertAdd();
-            frms.StartPosition = FormStartPosition.Manual;
-            frms.Location = new Point(225, 180);
-            frms.ShowDialog();
-        }
-
-        private void lblclose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            this.txtname = new TextBox();
-            this.txtname.Location = new Point(96, 75);
-            this.txtname.Size = new Size(120, 21);
+            FormUi.Title(this, "商品信息", 305, 30);
+            FormUi.Caption(this, "商品名称：", 28, 79);
+            this.txtname = FormUi.Place(this, new TextBox(), 96, 75, 120);
             this.txtname.TextChanged += new EventHandler(this.txtname_TextChanged);
-            this.tb_sert = new TextBox();
-            this.tb_sert.Location = new Point(316, 75);
-            this.tb_sert.ReadOnly = true;
-            this.tb_sert.Size = new Size(120, 21);
-            this.dg_comm = Grid(Col("id", "id", 0), Col("name", "商品名称", 130), Col("type", "规格型号", 90), Col("unit", "单位", 50),
-                Col("inprice", "进价", 70), Col("outprice", "售价", 70), Col("discount", "折扣(%)", 60), Col("lowest", "库存下限", 70), Col("memo", "备注", 110));
-            this.dg_comm.Width = 660;
-            this.Controls.AddRange(new Control[] {
-                Title("商品信息", 305, 30), Caption("商品名称：", 28, 79), txtname, Caption("商品类别：", 248, 79), tb_sert,
-                ActionLabel("lblsert", "选择类别", Properties.Resources.搜索, Properties.Resources.搜索副本, 445, 70, this.lblsert_Click),
-                ActionLabel("lbladd", "添加", Properties.Resources.添加商品, Properties.Resources.添加商品副本, 20, 431, this.lbladd_Click),
-                ActionLabel("lblupdate", "修改", Properties.Resources.齿轮2, Properties.Resources.齿轮1, 105, 431, this.lblupdate_Click),
-                ActionLabel("lbldel", "删除", Properties.Resources.删除, Properties.Resources.删除副本, 190, 431, this.lbldel_Click),
-                ActionLabel("lblsertadd", "类别维护", Properties.Resources.添加, Properties.Resources.添加副本, 275, 431, this.lblsertadd_Click),
-                ActionLabel("lblclose", "退出", Properties.Resources.退出, Properties.Resources.退出副本, 585, 431, this.lblclose_Click),
-                dg_comm });
+            FormUi.Caption(this, "商品类别：", 248, 79);
+            this.tb_sert = FormUi.Place(this, new TextBox { ReadOnly = true }, 316, 75, 120);
+            FormUi.ImageLabel(this, "lblsert", "选择类别", R.搜索, R.搜索副本, 445, 70, this.lblsert_Click);
+            FormUi.ImageLabel(this, "lbladd", "添加", R.添加商品, R.添加商品副本, 20, 431, this.lbladd_Click);
+            FormUi.ImageLabel(this, "lblupdate", "修改", R.齿轮2, R.齿轮1, 105, 431, this.lblupdate_Click);
+            FormUi.ImageLabel(this, "lbldel", "删除", R.删除, R.删除副本, 190, 431, this.lbldel_Click);
+            FormUi.ImageLabel(this, "lblsertadd", "类别维护", R.添加, R.添加副本, 275, 431, delegate { FormUi.Show(new FrmCommoditySertAdd()); });
+            FormUi.ImageLabel(this, "lblclose", "退出", R.退出, R.退出副本, 585, 431, delegate { Close(); });
+            this.dg_comm = FormUi.Grid(this, 20, 112, 660, 315, "id|id|0", "name|商品名称|130", "type|规格型号|90", "unit|单位|50",
+                "inprice|进价|70", "outprice|售价|70", "discount|折扣(%)|60", "lowest|库存下限|70", "memo|备注|110");
             this.DoubleBuffered = true;
-            Look(this, "商品信息", 700, 471);
+            FormUi.Look(this, "商品信息", 700, 471);
         }
     }
 }

@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
 using YHVenditionModel;
-using static YHVenditionManages.YHBasic.BasicUi;
+using YHVenditionManages.Controls;
+using R = YHVenditionManages.Properties.Resources;
 
 namespace YHVenditionManages.YHBasic
 {
@@ -51,13 +52,6 @@ namespace YHVenditionManages.YHBasic
             }
         }
 
-        private void btnsert_Click(object sender, EventArgs e)
-        {
-            FrmCommoditySert frms = new FrmCommoditySert(tb_sert, 0);
-            frms.StartPosition = FormStartPosition.CenterScreen;
-            frms.ShowDialog();
-        }
-
         private void btnSave_Click(object sender, EventArgs e)
         {
             decimal inprice = 0, outprice = 0, discount = 0;
@@ -72,11 +66,7 @@ namespace YHVenditionManages.YHBasic
                 : !decimal.TryParse(tb_discount.Text, out discount) ? "折扣必须是数字！"
                 : !int.TryParse(tb_lowest.Text, out lowest) ? "库存下限必须是整数！"
                 : !update && CommondityBLL.SelectCommondityByNameAndType(tb_name.Text.Trim(), tb_type.Text.Trim()) ? "该商品已存在！" : null;
-            if (msg != null)
-            {
-                MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            if (FormUi.Warn(msg)) return;
             cm.SertId = int.Parse(tb_sert.Tag.ToString());
             cm.Name = tb_name.Text.Trim();
             cm.Type = tb_type.Text.Trim();
@@ -86,31 +76,13 @@ namespace YHVenditionManages.YHBasic
             cm.Discount = discount;
             cm.Lowest = lowest;
             cm.Memo = tb_memo.Text;
-            int i = update ? CommondityBLL.UpdateCommondity(cm) : CommondityBLL.InsertCommondity(cm);
-            if (i > 0)
-            {
-                MessageBox.Show(update ? "商品信息修改成功！" : "商品信息添加成功！");
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-            }
-            else
-            {
-                MessageBox.Show("操作失败！请联系管理员", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            FormUi.Saved(this, update ? CommondityBLL.UpdateCommondity(cm) : CommondityBLL.InsertCommondity(cm), update, "商品信息");
         }
 
         private void InitializeComponent()
         {
-            GroupBox gb = new GroupBox();
-            gb.BackColor = Color.White;
-            gb.Location = new Point(12, 46);
-            gb.Size = new Size(379, 300);
-            gb.Text = "商品信息";
+            label1 = FormUi.Title(this, "添加商品信息", 141, 18);
+            GroupBox gb = FormUi.Place(this, new GroupBox { BackColor = Color.White, Height = 300, Text = "商品信息" }, 12, 46, 379);
             TextBox[] tbs = new TextBox[9];
             for (int i = 0; i < tbs.Length; i++) tbs[i] = new TextBox();
             tb_sert = tbs[0]; tb_name = tbs[1]; tb_type = tbs[2]; tb_unit = tbs[3]; tb_inprice = tbs[4];
@@ -123,15 +95,13 @@ namespace YHVenditionManages.YHBasic
             string[] captions = { "商品类别：", "商品名称：", "规格型号：", "单    位：", "进    价：", "售    价：", "折扣(%)：", "库存下限：", "备    注：" };
             for (int i = 0; i < tbs.Length; i++)
             {
-                Field(gb, captions[i], tbs[i], 40, 20 + i * 28, 188);
+                FormUi.Field(gb, captions[i], tbs[i], 40, 20 + i * 28, 188);
             }
-            gb.Controls.Add(Btn("选择", null, 312, 19, this.btnsert_Click));
-            label1 = Title("添加商品信息", 141, 18);
-            this.Controls.AddRange(new Control[] { label1, gb,
-                Btn("保存", Properties.Resources.btnSave_Image, 118, 358, this.btnSave_Click),
-                Btn("取消", Properties.Resources.btnCancel_Image, 229, 358, this.btnCancel_Click) });
+            FormUi.Button(gb, "btnsert", "选择", null, 312, 19, delegate { FormUi.Edit(new FrmCommoditySert(tb_sert, 0)); });
+            FormUi.Button(this, "btnSave", "保存", R.btnSave_Image, 118, 358, this.btnSave_Click);
+            FormUi.Button(this, "btnCancel", "取消", R.btnCancel_Image, 229, 358, delegate { Close(); });
             this.DoubleBuffered = true;
-            Look(this, "添加商品信息", 403, 395);
+            FormUi.Look(this, "添加商品信息", 403, 395);
         }
     }
 }

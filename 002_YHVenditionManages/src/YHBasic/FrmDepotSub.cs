@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
 using YHVenditionModel;
-using static YHVenditionManages.YHBasic.BasicUi;
+using YHVenditionManages.Controls;
+using R = YHVenditionManages.Properties.Resources;
 
 namespace YHVenditionManages.YHBasic
 {
@@ -37,7 +38,7 @@ namespace YHVenditionManages.YHBasic
             {
                 tb_name.Text = dt.Rows[0]["depotname"].ToString();
                 tb_address.Text = dt.Rows[0]["depotaddress"].ToString();
-                SelectValue(cb_emp, dt.Rows[0]["emplid"]);
+                FormUi.SelectValue(cb_emp, dt.Rows[0]["emplid"]);
                 tb_memo.Text = dt.Rows[0]["memo"].ToString();
             }
         }
@@ -58,42 +59,20 @@ namespace YHVenditionManages.YHBasic
             string msg = tb_name.Text.Trim() == "" ? "仓库名称不能为空！"
                 : tb_address.Text.Trim() == "" ? "仓库地址不能为空！"
                 : cb_emp.SelectedValue == null ? "负责人不能为空！" : null;
-            if (msg != null)
-            {
-                MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            if (FormUi.Warn(msg)) return;
             Depot dp = new Depot();
             dp.Id = id;
             dp.DepotName = tb_name.Text.Trim();
             dp.DepotAddress = tb_address.Text.Trim();
             dp.EmplId = Convert.ToInt32(cb_emp.SelectedValue);
             dp.Memo = tb_memo.Text;
-            int i = update ? DepotBLL.UpdateDepot(dp) : DepotBLL.InsertDepot(dp);
-            if (i > 0)
-            {
-                MessageBox.Show(update ? "仓库信息修改成功！" : "仓库信息添加成功！");
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-            }
-            else
-            {
-                MessageBox.Show("操作失败！请联系管理员", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            FormUi.Saved(this, update ? DepotBLL.UpdateDepot(dp) : DepotBLL.InsertDepot(dp), update, "仓库信息");
         }
 
         private void InitializeComponent()
         {
-            GroupBox gb = new GroupBox();
-            gb.BackColor = Color.White;
-            gb.Location = new Point(12, 46);
-            gb.Size = new Size(379, 190);
-            gb.Text = "仓库信息";
+            label1 = FormUi.Title(this, "添加仓库信息", 141, 18);
+            GroupBox gb = FormUi.Place(this, new GroupBox { BackColor = Color.White, Height = 190, Text = "仓库信息" }, 12, 46, 379);
             tb_name = new TextBox();
             tb_address = new TextBox();
             tb_memo = new TextBox();
@@ -101,16 +80,14 @@ namespace YHVenditionManages.YHBasic
             tb_memo.Height = 80;
             cb_emp = new ComboBox();
             cb_emp.DropDownStyle = ComboBoxStyle.DropDownList;
-            Field(gb, "仓库名称：", tb_name, 40, 20, 188);
-            Field(gb, "仓库地址：", tb_address, 40, 48, 188);
-            Field(gb, "负 责 人：", cb_emp, 40, 76, 188);
-            Field(gb, "备    注：", tb_memo, 40, 104, 188);
-            label1 = Title("添加仓库信息", 141, 18);
-            this.Controls.AddRange(new Control[] { label1, gb,
-                Btn("保存", Properties.Resources.btnSave_Image, 118, 248, this.btnSave_Click),
-                Btn("取消", Properties.Resources.btnCancel_Image, 229, 248, this.btnCancel_Click) });
+            FormUi.Field(gb, "仓库名称：", tb_name, 40, 20, 188);
+            FormUi.Field(gb, "仓库地址：", tb_address, 40, 48, 188);
+            FormUi.Field(gb, "负 责 人：", cb_emp, 40, 76, 188);
+            FormUi.Field(gb, "备    注：", tb_memo, 40, 104, 188);
+            FormUi.Button(this, "btnSave", "保存", R.btnSave_Image, 118, 248, this.btnSave_Click);
+            FormUi.Button(this, "btnCancel", "取消", R.btnCancel_Image, 229, 248, delegate { Close(); });
             this.DoubleBuffered = true;
-            Look(this, "添加仓库信息", 403, 285);
+            FormUi.Look(this, "添加仓库信息", 403, 285);
         }
     }
 }

@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
 using YHVenditionModel;
-using static YHVenditionManages.YHBasic.BasicUi;
+using YHVenditionManages.Controls;
+using R = YHVenditionManages.Properties.Resources;
 
 namespace YHVenditionManages.YHBasic
 {
@@ -67,43 +68,21 @@ namespace YHVenditionManages.YHBasic
                 tb_address.Text = dr["linkaddress"].ToString();
                 cb_state.SelectedIndex = dr["state"].ToString() == "0" ? 1 : 0;
                 tb_memo.Text = dr["memo"].ToString();
-                SelectValue(cb_role, dr["roleid"]);
+                FormUi.SelectValue(cb_role, dr["roleid"]);
                 tb_pwd.Text = dr["password"].ToString();
             }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (tb_number.Text.Trim() == "")
-            {
-                MessageBox.Show("员工编号不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (tb_name.Text.Trim() == "")
-            {
-                MessageBox.Show("员工姓名不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (tb_linkphone.Text.Trim() == "")
-            {
-                MessageBox.Show("联系电话不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (cb_role.SelectedValue == null)
-            {
-                MessageBox.Show("角色不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (tb_pwd.Text == "")
-            {
-                MessageBox.Show("密码不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (!update && EmployeeBLL.GetEmployeeByNumber(tb_number.Text.Trim()))
-            {
-                MessageBox.Show("该员工编号已存在！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            //依次检查，提示第一条不合格的
+            string msg = tb_number.Text.Trim() == "" ? "员工编号不能为空！"
+                : tb_name.Text.Trim() == "" ? "员工姓名不能为空！"
+                : tb_linkphone.Text.Trim() == "" ? "联系电话不能为空！"
+                : cb_role.SelectedValue == null ? "角色不能为空！"
+                : tb_pwd.Text == "" ? "密码不能为空！"
+                : !update && EmployeeBLL.GetEmployeeByNumber(tb_number.Text.Trim()) ? "该员工编号已存在！" : null;
+            if (FormUi.Warn(msg)) return;
             Emoloyee em = new Emoloyee();
             em.EmpId = empid;
             em.EmpNumber = tb_number.Text.Trim();
@@ -120,31 +99,13 @@ namespace YHVenditionManages.YHBasic
             em.MeMo = tb_memo.Text;
             em.RoleId = Convert.ToInt32(cb_role.SelectedValue);
             em.PassWord = tb_pwd.Text;
-            int i = update ? EmployeeBLL.UpdateEmployee(em) : EmployeeBLL.InsertEmployee(em);
-            if (i > 0)
-            {
-                MessageBox.Show(update ? "员工信息修改成功！" : "员工信息添加成功！");
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-            }
-            else
-            {
-                MessageBox.Show("操作失败！请联系管理员", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            FormUi.Saved(this, update ? EmployeeBLL.UpdateEmployee(em) : EmployeeBLL.InsertEmployee(em), update, "员工信息");
         }
 
         private void InitializeComponent()
         {
-            GroupBox gb = new GroupBox();
-            gb.BackColor = Color.White;
-            gb.Location = new Point(12, 46);
-            gb.Size = new Size(516, 290);
-            gb.Text = "员工信息";
+            label1 = FormUi.Title(this, "添加员工信息", 210, 18);
+            GroupBox gb = FormUi.Place(this, new GroupBox { BackColor = Color.White, Height = 290, Text = "员工信息" }, 12, 46, 516);
             TextBox[] tbs = new TextBox[10];
             for (int i = 0; i < tbs.Length; i++) tbs[i] = new TextBox();
             tb_number = tbs[0]; tb_name = tbs[1]; tb_duty = tbs[2]; tb_native = tbs[3]; tb_linkphone = tbs[4];
@@ -163,26 +124,24 @@ namespace YHVenditionManages.YHBasic
             cb_role = new ComboBox();
             cb_role.DropDownStyle = ComboBoxStyle.DropDownList;
             dtp_date = new DateTimePicker();
-            Field(gb, "员工编号：", tb_number, 15, 22, 150);
-            Field(gb, "员工姓名：", tb_name, 15, 50, 150);
-            Field(gb, "性    别：", cb_sex, 15, 78, 150);
-            Field(gb, "职    务：", tb_duty, 15, 106, 150);
-            Field(gb, "入职日期：", dtp_date, 15, 134, 150);
-            Field(gb, "籍    贯：", tb_native, 15, 162, 150);
-            Field(gb, "联系电话：", tb_linkphone, 15, 190, 150);
-            Field(gb, "家庭电话：", tb_homephone, 260, 22, 170);
-            Field(gb, "毕业学校：", tb_school, 260, 50, 170);
-            Field(gb, "联系地址：", tb_address, 260, 78, 170);
-            Field(gb, "状    态：", cb_state, 260, 106, 170);
-            Field(gb, "角    色：", cb_role, 260, 134, 170);
-            Field(gb, "密    码：", tb_pwd, 260, 162, 170);
-            Field(gb, "备    注：", tb_memo, 15, 218, 415);
-            label1 = Title("添加员工信息", 210, 18);
-            this.Controls.AddRange(new Control[] { label1, gb,
-                Btn("保存", Properties.Resources.btnSave_Image, 180, 348, this.btnSave_Click),
-                Btn("取消", Properties.Resources.btnCancel_Image, 300, 348, this.btnCancel_Click) });
+            FormUi.Field(gb, "员工编号：", tb_number, 15, 22, 150);
+            FormUi.Field(gb, "员工姓名：", tb_name, 15, 50, 150);
+            FormUi.Field(gb, "性    别：", cb_sex, 15, 78, 150);
+            FormUi.Field(gb, "职    务：", tb_duty, 15, 106, 150);
+            FormUi.Field(gb, "入职日期：", dtp_date, 15, 134, 150);
+            FormUi.Field(gb, "籍    贯：", tb_native, 15, 162, 150);
+            FormUi.Field(gb, "联系电话：", tb_linkphone, 15, 190, 150);
+            FormUi.Field(gb, "家庭电话：", tb_homephone, 260, 22, 170);
+            FormUi.Field(gb, "毕业学校：", tb_school, 260, 50, 170);
+            FormUi.Field(gb, "联系地址：", tb_address, 260, 78, 170);
+            FormUi.Field(gb, "状    态：", cb_state, 260, 106, 170);
+            FormUi.Field(gb, "角    色：", cb_role, 260, 134, 170);
+            FormUi.Field(gb, "密    码：", tb_pwd, 260, 162, 170);
+            FormUi.Field(gb, "备    注：", tb_memo, 15, 218, 415);
+            FormUi.Button(this, "btnSave", "保存", R.btnSave_Image, 180, 348, this.btnSave_Click);
+            FormUi.Button(this, "btnCancel", "取消", R.btnCancel_Image, 300, 348, delegate { Close(); });
             this.DoubleBuffered = true;
-            Look(this, "添加员工信息", 540, 385);
+            FormUi.Look(this, "添加员工信息", 540, 385);
         }
     }
 }

@@ -2,7 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using YHVenditionBLL;
-using static YHVenditionManages.YHBasic.BasicUi;
+using YHVenditionManages.Controls;
+using R = YHVenditionManages.Properties.Resources;
 
 namespace YHVenditionManages.YHBasic
 {
@@ -43,40 +44,20 @@ namespace YHVenditionManages.YHBasic
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (tb_name.Text.Trim() == "")
-            {
-                MessageBox.Show("类别名称不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            int i = update ? SertBLL.UpdateSert(tb_name.Text.Trim(), id.ToString()) : SertBLL.InsertSert(tb_name.Text.Trim(), id.ToString());
-            if (i > 0)
-            {
-                MessageBox.Show(update ? "类别信息修改成功！" : "类别信息添加成功！");
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-            }
-            else
-            {
-                MessageBox.Show("操作失败！请联系管理员", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            if (FormUi.Warn(tb_name.Text.Trim() == "" ? "类别名称不能为空！" : null)) return;
+            FormUi.Saved(this, update ? SertBLL.UpdateSert(tb_name.Text.Trim(), id.ToString()) : SertBLL.InsertSert(tb_name.Text.Trim(), id.ToString()), update, "类别信息");
         }
 
         private void InitializeComponent()
         {
             this.tb_name = new TextBox();
-            this.label1 = Title("添加类别", 95, 20);
-            Field(this, "类别名称：", tb_name, 20, 64, 160);
-            this.Controls.AddRange(new Control[] { label1,
-                Btn("保存", Properties.Resources.btnSave_Image, 70, 110, this.btnSave_Click),
-                Btn("取消", Properties.Resources.btnCancel_Image, 160, 110, this.btnCancel_Click) });
+            FormUi.Field(this, "类别名称：", tb_name, 20, 64, 160);
+            this.label1 = FormUi.Title(this, "添加类别", 95, 20);
+            FormUi.Button(this, "btnSave", "保存", R.btnSave_Image, 70, 110, this.btnSave_Click);
+            FormUi.Button(this, "btnCancel", "取消", R.btnCancel_Image, 160, 110, delegate { Close(); });
             this.DoubleBuffered = true;
             this.StartPosition = FormStartPosition.CenterScreen;
-            Look(this, "添加类别", 280, 150);
+            FormUi.Look(this, "添加类别", 280, 150);
         }
     }
 }

@@ -1,15 +1,13 @@
-using System;
-using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
-using static YHVenditionManages.YHBasic.BasicUi;
+using YHVenditionManages.Controls;
 
 namespace YHVenditionManages.YHBasic
 {
     /// <summary>
     /// 供货商信息：按名称查询，添加、修改、删除；双击一行把供货商交给订阅者（采购进货选供货商）
     /// </summary>
-    public class FrmStockUser : Form
+    public class FrmStockUser : FrmBasicList
     {
         #region 事件
 
@@ -19,23 +17,27 @@ namespace YHVenditionManages.YHBasic
 
         #endregion
 
-        private TextBox txtname;
-        private DataGridView dg_stockuser;
-
         public FrmStockUser()
+            : base("供货商信息", 265, "供货商名称：", 16, "id|id|0", "stockname|供货商名称|150", "person|联系人|80",
+                "linkphone|联系电话|100", "linkaddress|联系地址|150", "memo|备注|100")
         {
-            InitializeComponent();
+            grid.CellDoubleClick += new DataGridViewCellEventHandler(this.dg_stockuser_CellDoubleClick);
             DataBind();
         }
 
-        private void DataBind()
+        /// <summary>
+        /// 以对话框打开，双击选中的供货商交给 picked
+        /// </summary>
+        internal static void Pick(SetStockUser picked)
         {
-            dg_stockuser.DataSource = StockUserBLL.GetStockUser(txtname.Text.Trim());
+            FrmStockUser fs = new FrmStockUser();
+            fs.SetStockUserEvent += picked;
+            FormUi.Show(fs);
         }
 
-        private void txtname_TextChanged(object sender, EventArgs e)
+        protected override void DataBind()
         {
-            DataBind();
+            grid.DataSource = StockUserBLL.GetStockUser(txtname.Text.Trim());
         }
 
         /// <summary>
@@ -45,77 +47,27 @@ namespace YHVenditionManages.YHBasic
         {
             if (e.RowIndex >= 0 && this.SetStockUserEvent != null)
             {
-                this.SetStockUserEvent(dg_stockuser.Rows[e.RowIndex].Cells[1].Value.ToString(), int.Parse(dg_stockuser.Rows[e.RowIndex].Cells[0].Value.ToString()));
+                this.SetStockUserEvent(grid.Rows[e.RowIndex].Cells[1].Value.ToString(), int.Parse(grid.Rows[e.RowIndex].Cells[0].Value.ToString()));
                 Close();
             }
         }
 
-        private void lbladd_Click(object sender, EventArgs e)
+        protected override Form Sub(int? id)
         {
-            FrmStockUserSub frms = new FrmStockUserSub();
-            frms.StartPosition = FormStartPosition.CenterScreen;
-            if (frms.ShowDialog() == DialogResult.OK)
-            {
-                DataBind();
-            }
-        }
-
-        private void lblupdate_Click(object sender, EventArgs e)
-        {
-            if (dg_stockuser.CurrentRow == null) return;
-            FrmStockUserSub frms = new FrmStockUserSub(CurrentId(dg_stockuser));
-            frms.StartPosition = FormStartPosition.CenterScreen;
-            if (frms.ShowDialog() == DialogResult.OK)
-            {
-                DataBind();
-            }
+            return id == null ? new FrmStockUserSub() : new FrmStockUserSub(id.Value);
         }
 
         /// <summary>
         /// 已有采购单据的供货商不能删除
         /// </summary>
-        private void lbldel_Click(object sender, EventArgs e)
+        protected override string Refuse(int id)
         {
-            if (dg_stockuser.CurrentRow == null) return;
-            int id = CurrentId(dg_stockuser);
-            if (StockBLL.GetStockUserFromStockDetail(id))
-            {
-                MessageBox.Show("该供货商已有采购单据，不能删除！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (MessageBox.Show("您确定要执行删除操作吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            {
-                if (StockUserBLL.DeleteStockUserById(id) > 0)
-                {
-                    MessageBox.Show("供货商信息删除成功！");
-                }
-                DataBind();
-            }
+            return StockBLL.GetStockUserFromStockDetail(id) ? "该供货商已有采购单据，不能删除！" : null;
         }
 
-        private void lblclose_Click(object sender, EventArgs e)
+        protected override int Delete(int id)
         {
-            Close();
-        }
-
-        private void InitializeComponent()
-        {
-            this.txtname = new TextBox();
-            this.txtname.Location = new Point(96, 75);
-            this.txtname.Size = new Size(120, 21);
-            this.txtname.TextChanged += new EventHandler(this.txtname_TextChanged);
-            this.dg_stockuser = Grid(Col("id", "id", 0), Col("stockname", "供货商名称", 150), Col("person", "联系人", 80),
-                Col("linkphone", "联系电话", 100), Col("linkaddress", "联系地址", 150), Col("memo", "备注", 100));
-            this.dg_stockuser.CellDoubleClick += new DataGridViewCellEventHandler(this.dg_stockuser_CellDoubleClick);
-            this.Controls.AddRange(new Control[] {
-                Title("供货商信息", 265, 30), Caption("供货商名称：", 16, 79), txtname,
-                ActionLabel("lbladd", "添加", Properties.Resources.添加, Properties.Resources.添加副本, 330, 70, this.lbladd_Click),
-                ActionLabel("lblupdate", "修改", Properties.Resources.齿轮2, Properties.Resources.齿轮1, 425, 70, this.lblupdate_Click),
-                ActionLabel("lbldel", "删除", Properties.Resources.删除, Properties.Resources.删除副本, 520, 70, this.lbldel_Click),
-                ActionLabel("lblclose", "退出", Properties.Resources.退出, Properties.Resources.退出副本, 525, 431, this.lblclose_Click),
-                dg_stockuser });
-            this.DoubleBuffered = true;
-            Look(this, "供货商信息", 640, 471);
+            return StockUserBLL.DeleteStockUserById(id);
         }
     }
 }

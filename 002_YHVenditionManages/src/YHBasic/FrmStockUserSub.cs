@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
 using YHVenditionModel;
-using static YHVenditionManages.YHBasic.BasicUi;
+using YHVenditionManages.Controls;
+using R = YHVenditionManages.Properties.Resources;
 
 namespace YHVenditionManages.YHBasic
 {
@@ -47,11 +48,7 @@ namespace YHVenditionManages.YHBasic
                 : tb_person.Text.Trim() == "" ? "联系人不能为空！"
                 : tb_phone.Text.Trim() == "" ? "联系电话不能为空！"
                 : tb_address.Text.Trim() == "" ? "联系地址不能为空！" : null;
-            if (msg != null)
-            {
-                MessageBox.Show(msg, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            if (FormUi.Warn(msg)) return;
             StockUser su = new StockUser();
             su.Id = id;
             su.StockName = tb_name.Text.Trim();
@@ -59,31 +56,13 @@ namespace YHVenditionManages.YHBasic
             su.LinkPhone = tb_phone.Text;
             su.LinkAddress = tb_address.Text;
             su.Memo = tb_memo.Text;
-            int i = update ? StockUserBLL.UpdateStockUser(su) : StockUserBLL.InsertStockUser(su);
-            if (i > 0)
-            {
-                MessageBox.Show(update ? "供货商信息修改成功！" : "供货商信息添加成功！");
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-            }
-            else
-            {
-                MessageBox.Show("操作失败！请联系管理员", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            FormUi.Saved(this, update ? StockUserBLL.UpdateStockUser(su) : StockUserBLL.InsertStockUser(su), update, "供货商信息");
         }
 
         private void InitializeComponent()
         {
-            GroupBox gb = new GroupBox();
-            gb.BackColor = Color.White;
-            gb.Location = new Point(12, 46);
-            gb.Size = new Size(379, 220);
-            gb.Text = "供货商信息";
+            label1 = FormUi.Title(this, "添加供货商信息", 131, 18);
+            GroupBox gb = FormUi.Place(this, new GroupBox { BackColor = Color.White, Height = 220, Text = "供货商信息" }, 12, 46, 379);
             tb_name = new TextBox();
             tb_person = new TextBox();
             tb_phone = new TextBox();
@@ -91,17 +70,15 @@ namespace YHVenditionManages.YHBasic
             tb_memo = new TextBox();
             tb_memo.Multiline = true;
             tb_memo.Height = 80;
-            Field(gb, "供货商名称：", tb_name, 30, 20, 188);
-            Field(gb, "联 系 人：", tb_person, 30, 48, 188);
-            Field(gb, "联系电话：", tb_phone, 30, 76, 188);
-            Field(gb, "联系地址：", tb_address, 30, 104, 188);
-            Field(gb, "备    注：", tb_memo, 30, 132, 188);
-            label1 = Title("添加供货商信息", 131, 18);
-            this.Controls.AddRange(new Control[] { label1, gb,
-                Btn("保存", Properties.Resources.btnSave_Image, 118, 278, this.btnSave_Click),
-                Btn("取消", Properties.Resources.btnCancel_Image, 229, 278, this.btnCancel_Click) });
+            FormUi.Field(gb, "供货商名称：", tb_name, 30, 20, 188);
+            FormUi.Field(gb, "联 系 人：", tb_person, 30, 48, 188);
+            FormUi.Field(gb, "联系电话：", tb_phone, 30, 76, 188);
+            FormUi.Field(gb, "联系地址：", tb_address, 30, 104, 188);
+            FormUi.Field(gb, "备    注：", tb_memo, 30, 132, 188);
+            FormUi.Button(this, "btnSave", "保存", R.btnSave_Image, 118, 278, this.btnSave_Click);
+            FormUi.Button(this, "btnCancel", "取消", R.btnCancel_Image, 229, 278, delegate { Close(); });
             this.DoubleBuffered = true;
-            Look(this, "添加供货商信息", 403, 315);
+            FormUi.Look(this, "添加供货商信息", 403, 315);
         }
     }
 }

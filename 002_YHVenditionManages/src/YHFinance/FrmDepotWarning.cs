@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
-using YHVenditionManages.YHStorage;
+using YHVenditionManages.Controls;
 using R = YHVenditionManages.Properties.Resources;
 
 namespace YHVenditionManages.YHFinance
@@ -15,7 +15,6 @@ namespace YHVenditionManages.YHFinance
     {
         private DataGridView dgwarning;
         private TextBox tb_lowest;
-        private Label lblclose;
 
         public FrmDepotWarning()
         {
@@ -31,19 +30,22 @@ namespace YHVenditionManages.YHFinance
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            StorageControls.Caption(this, "库存预警", 330, 35, 14F);
-            dgwarning = StorageControls.Grid(this, new Rectangle(11, 75, 723, 310), "name|商品名称", "type|规格型号", "unit|单位", "pc|批次",
+            FormUi.Title(this, "库存预警", 330, 35);
+            dgwarning = FormUi.Grid(this, 11, 75, 723, 310, "name|商品名称", "type|规格型号", "unit|单位", "pc|批次",
                 "depotname|仓库", "depotaddress|仓库地址", "wquerys|库存数量", "lowest|库存下限");
+            dgwarning.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dgwarning.Name = "dgwarning";
             dgwarning.SelectionChanged += new EventHandler(dgwarning_SelectionChanged);
-            StorageControls.Caption(this, "库存下限:", 18, 402);
-            tb_lowest = StorageControls.Place(this, new TextBox(), "tb_lowest", 80, 398, 100);
-            StorageControls.Button(this, "btnSave", "保存", R.btnSave_Image, 200, 397, new EventHandler(btnSave_Click));
-            lblclose = StorageControls.ImageLabel(this, "lblclose", "退出", R.退出, new Rectangle(610, 436, 100, 30));
-            lblclose.Click += delegate { this.Close(); };
-            lblclose.MouseEnter += delegate { lblclose.Image = R.退出副本; };
-            lblclose.MouseLeave += delegate { lblclose.Image = R.退出; };
-            StorageControls.Look(this, "FrmDepotWarning", "库存预警", 747, 481);
+            FormUi.Caption(this, "库存下限:", 18, 402);
+            tb_lowest = FormUi.Place(this, new TextBox { Name = "tb_lowest" }, 80, 398, 100);
+            Button save = FormUi.Button(this, "btnSave", "保存", R.btnSave_Image, 200, 397, new EventHandler(btnSave_Click));
+            save.BackColor = Color.White;
+            save.Height = 21;
+            FormUi.ImageLabel(this, "lblclose", "退出", R.退出, R.退出副本, 610, 436, delegate { this.Close(); }).Width = 100;
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            FormUi.Look(this, "库存预警", 747, 481);
+            this.Name = "FrmDepotWarning";
             this.DoubleBuffered = true;
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -51,7 +53,7 @@ namespace YHVenditionManages.YHFinance
 
         private void dgwarning_SelectionChanged(object sender, EventArgs e)
         {
-            DataRowView row = StorageControls.Current(dgwarning);
+            DataRow row = FormUi.Current(dgwarning);
             if (row != null)
             {
                 tb_lowest.Text = row["lowest"].ToString();
@@ -63,23 +65,12 @@ namespace YHVenditionManages.YHFinance
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            DataRowView row = StorageControls.Current(dgwarning);
-            int lowest;
-            if (row == null)
-            {
-                MessageBox.Show("请选择商品！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (tb_lowest.Text.Trim() == "")
-            {
-                MessageBox.Show("库存下限不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (!int.TryParse(tb_lowest.Text.Trim(), out lowest))
-            {
-                MessageBox.Show("库存下限格式不正确！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            DataRow row = FormUi.Current(dgwarning);
+            int lowest = 0;
+            //依次检查，提示第一条不合格的
+            if (FormUi.Warn(row == null ? "请选择商品！"
+                : tb_lowest.Text.Trim() == "" ? "库存下限不能为空！"
+                : !int.TryParse(tb_lowest.Text.Trim(), out lowest) ? "库存下限格式不正确！" : null)) return;
             CommondityBLL.UpdateLowest(Convert.ToInt32(row["materialid"]), lowest);
             MessageBox.Show("保存成功！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             DataBind();

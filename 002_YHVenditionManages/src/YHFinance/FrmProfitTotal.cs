@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 
 namespace YHVenditionManages.YHFinance
 {
@@ -18,9 +19,6 @@ namespace YHVenditionManages.YHFinance
         private RadioButton rb_time;
         private DateTimePicker dtp_begin;
         private DateTimePicker dtp_end;
-        private Label label1;
-        private Label lblquery;
-        private Label lblclose;
         private DataGridView dgvorder;
         private Label lbltotal;
         private Label lblprofit;
@@ -35,17 +33,18 @@ namespace YHVenditionManages.YHFinance
         {
             manager = _manager;
             InitializeComponent();
-            string[] cols = manager
-                ? new string[] { "openoddtime", "销售时间", "name", "商品名称", "type", "规格型号", "unit", "单位", "pc", "批次", "sprice", "单价",
-                    "scount", "销售数量", "allmoney", "销售金额", "backcount", "退货数量", "backmoney", "退货金额", "realmoney", "实际金额" }
-                : new string[] { "omid", "单据号", "oddtype", "单据类型", "clientname", "客户名称", "name", "商品名称", "type", "规格型号", "unit", "单位",
-                    "scounts", "销售数量", "planordmoneys", "应收金额", "allmoneys", "实收金额", "profits", "利润" };
-            for (int i = 0; i < cols.Length; i += 2)
+            if (manager)
             {
-                dgvorder.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = cols[i], HeaderText = cols[i + 1], Name = cols[i], ReadOnly = true });
+                FormUi.Columns(dgvorder, "openoddtime|销售时间", "name|商品名称", "type|规格型号", "unit|单位", "pc|批次", "sprice|单价",
+                    "scount|销售数量", "allmoney|销售金额", "backcount|退货数量", "backmoney|退货金额", "realmoney|实际金额");
+            }
+            else
+            {
+                FormUi.Columns(dgvorder, "omid|单据号", "oddtype|单据类型", "clientname|客户名称", "name|商品名称", "type|规格型号", "unit|单位",
+                    "scounts|销售数量", "planordmoneys|应收金额", "allmoneys|实收金额", "profits|利润");
             }
             lbltitle.Text = this.Text = manager ? "销售账目" : "财务管理";
-            dtp_begin.Value = DateTime.Now.Date.AddDays(1 - DateTime.Now.Day);
+            dtp_begin.Value = FormUi.MonthStart;
             DataBind();
         }
 
@@ -96,75 +95,43 @@ namespace YHVenditionManages.YHFinance
             lblprofit.Text = r["name"] + " 总利润：" + OrderBLL.GetOrderDetailByMaterialid(Convert.ToInt32(r["cmid"]));
         }
 
-        private void lblquery_Click(object sender, EventArgs e)
-        {
-            DataBind();
-        }
-
-        private void lblclose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void lblclose_MouseEnter(object sender, EventArgs e)
-        {
-            Label lb = sender as Label;
-            switch (lb.Name)
-            {
-                case "lblclose":
-                    lb.Image = Properties.Resources.退出副本;
-                    break;
-                case "lblquery":
-                    lb.Image = Properties.Resources.搜索副本;
-                    break;
-            }
-        }
-
-        private void lblclose_MouseLeave(object sender, EventArgs e)
-        {
-            lblclose.Image = Properties.Resources.退出;
-            lblquery.Image = Properties.Resources.搜索;
-        }
-
         private void InitializeComponent()
         {
-            this.lbltitle = new Label { Name = "lbltitle", AutoSize = true, BackColor = Color.Transparent, Font = new Font("黑体", 14F, FontStyle.Regular, GraphicsUnit.Point, 134), Location = new Point(327, 35) };
-            this.rb_today = new RadioButton { Name = "rb_today", Text = "本日", Checked = true, AutoSize = true, BackColor = Color.Transparent, Location = new Point(18, 80) };
-            this.rb_month = new RadioButton { Name = "rb_month", Text = "本月", AutoSize = true, BackColor = Color.Transparent, Location = new Point(70, 80) };
-            this.rb_ji = new RadioButton { Name = "rb_ji", Text = "本季", AutoSize = true, BackColor = Color.Transparent, Location = new Point(122, 80) };
-            this.rb_time = new RadioButton { Name = "rb_time", Text = "指定时间段", AutoSize = true, BackColor = Color.Transparent, Location = new Point(174, 80) };
-            this.dtp_begin = new DateTimePicker { Name = "dtp_begin", Location = new Point(260, 77), Size = new Size(115, 21) };
-            this.label1 = new Label { Name = "label1", AutoSize = true, BackColor = Color.Transparent, Text = "至", Location = new Point(380, 82) };
-            this.dtp_end = new DateTimePicker { Name = "dtp_end", Location = new Point(400, 77), Size = new Size(115, 21) };
-            this.lblquery = new Label { Name = "lblquery", Text = "查询", Image = Properties.Resources.搜索, Location = new Point(545, 70), Size = new Size(85, 38), BackColor = Color.Transparent, Cursor = Cursors.Hand, TextAlign = ContentAlignment.MiddleCenter };
-            this.lblquery.Click += new EventHandler(this.lblquery_Click);
-            this.lblquery.MouseEnter += new EventHandler(this.lblclose_MouseEnter);
-            this.lblquery.MouseLeave += new EventHandler(this.lblclose_MouseLeave);
-            this.lblclose = new Label { Name = "lblclose", Text = "退出", Image = Properties.Resources.退出, Location = new Point(630, 436), Size = new Size(85, 38), BackColor = Color.Transparent, Cursor = Cursors.Hand, TextAlign = ContentAlignment.MiddleCenter };
-            this.lblclose.Click += new EventHandler(this.lblclose_Click);
-            this.lblclose.MouseEnter += new EventHandler(this.lblclose_MouseEnter);
-            this.lblclose.MouseLeave += new EventHandler(this.lblclose_MouseLeave);
-            this.dgvorder = new DataGridView
-            {
-                Name = "dgvorder", AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true,
-                RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, BackgroundColor = Color.White,
-                Location = new Point(11, 115), Size = new Size(723, 290)
-            };
-            this.dgvorder.CellClick += new DataGridViewCellEventHandler(this.dgvorder_CellClick);
-            this.lbltotal = new Label { Name = "lbltotal", AutoSize = true, BackColor = Color.Transparent, Location = new Point(18, 415) };
-            this.lblprofit = new Label { Name = "lblprofit", AutoSize = true, BackColor = Color.Transparent, Location = new Point(18, 440) };
+            // 先设缩放方式再加控件：控件不随字体缩放
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackgroundImage = Properties.Resources.窗体;
-            this.BackgroundImageLayout = ImageLayout.Stretch;
-            this.ClientSize = new Size(747, 481);
-            this.Controls.AddRange(new Control[] { dgvorder, lbltotal, lblprofit, lblclose, lblquery, dtp_end, label1, dtp_begin, rb_time, rb_ji, rb_month, rb_today, lbltitle });
+            // 加入次序即 Tab 次序
+            this.dgvorder = FormUi.Grid(this, 11, 115, 723, 290);
+            this.dgvorder.Name = "dgvorder";
+            this.dgvorder.CellClick += new DataGridViewCellEventHandler(this.dgvorder_CellClick);
+            this.lbltotal = FormUi.Caption(this, "", 18, 415);
+            this.lbltotal.Name = "lbltotal";
+            this.lblprofit = FormUi.Caption(this, "", 18, 440);
+            this.lblprofit.Name = "lblprofit";
+            FormUi.ImageLabel(this, "lblclose", "退出", Properties.Resources.退出, Properties.Resources.退出副本, 630, 436, delegate { this.Close(); }).Size = new Size(85, 38);
+            FormUi.ImageLabel(this, "lblquery", "查询", Properties.Resources.搜索, Properties.Resources.搜索副本, 545, 70, delegate { DataBind(); }).Size = new Size(85, 38);
+            this.dtp_end = FormUi.Place(this, new DateTimePicker { Name = "dtp_end" }, 400, 77, 115);
+            FormUi.Caption(this, "至", 380, 82).Name = "label1";
+            this.dtp_begin = FormUi.Place(this, new DateTimePicker { Name = "dtp_begin" }, 260, 77, 115);
+            this.rb_time = Radio("rb_time", "指定时间段", 174);
+            this.rb_ji = Radio("rb_ji", "本季", 122);
+            this.rb_month = Radio("rb_month", "本月", 70);
+            this.rb_today = Radio("rb_today", "本日", 18);
+            this.rb_today.Checked = true;
+            this.lbltitle = FormUi.Title(this, "", 327, 35);
+            this.lbltitle.Name = "lbltitle";
+            FormUi.Look(this, "", 747, 481);
             this.DoubleBuffered = true;
-            this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "FrmProfitTotal";
         }
-    }
 
+        private RadioButton Radio(string name, string text, int x)
+        {
+            RadioButton rb = new RadioButton { Name = name, Text = text, AutoSize = true, BackColor = Color.Transparent, Location = new Point(x, 80) };
+            this.Controls.Add(rb);
+            return rb;
+        }
+    }
     /// <summary>
     /// 销售账目：销售明细及其退货数量、退货金额、实际金额
     /// </summary>

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 using YHVenditionModel;
 
 namespace YHVenditionManages.YHFinance
@@ -12,15 +13,12 @@ namespace YHVenditionManages.YHFinance
     /// </summary>
     public class FrmSplitBind : Form
     {
-        private Label lbltitle;
         private Label label1;
         private TextBox txt_search;
         private Label lblquery;
         private DataGridView dgvstock;
         private TextBox txt_name, txt_type, txt_unit, txt_pc, txt_depot, txt_count, txt_ycount, txt_munit, txt_mcount;
         private ComboBox cb_type;
-        private Label lblsave;
-        private Label lblclose;
         private int materialid, depotid, warehouseid;
         private string pc, unit;
         private decimal stockprice, count;
@@ -34,11 +32,7 @@ namespace YHVenditionManages.YHFinance
             SetStock(materialid, name, type, unit, pc, depotid, warehouseid, depotname, stockprice, count);
             cb_type.Items.AddRange(new object[] { "拆分", "捆绑" });
             cb_type.SelectedIndex = 0;
-            string[] cols = { "name", "商品名称", "type", "规格型号", "unit", "单位", "pc", "批次", "depotname", "仓库", "stockprice", "进货价", "wquerys", "库存数量" };
-            for (int i = 0; i < cols.Length; i += 2)
-            {
-                dgvstock.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = cols[i], HeaderText = cols[i + 1], Name = cols[i], ReadOnly = true });
-            }
+            FormUi.Columns(dgvstock, "name|商品名称", "type|规格型号", "unit|单位", "pc|批次", "depotname|仓库", "stockprice|进货价", "wquerys|库存数量");
             label1.Visible = txt_search.Visible = lblquery.Visible = dgvstock.Visible = !fromStock;
             if (!fromStock)
             {
@@ -71,32 +65,13 @@ namespace YHVenditionManages.YHFinance
 
         private void lblsave_Click(object sender, EventArgs e)
         {
-            int ycount, mcount;
-            if (warehouseid == 0)
-            {
-                MessageBox.Show("请选择要拆分捆绑的商品！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (!int.TryParse(txt_ycount.Text.Trim(), out ycount))
-            {
-                MessageBox.Show("拆分捆绑数量不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (ycount > count)
-            {
-                MessageBox.Show("拆分捆绑数量不能大于库存数量！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (txt_munit.Text.Trim() == "")
-            {
-                MessageBox.Show("拆分捆绑后单位不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (!int.TryParse(txt_mcount.Text.Trim(), out mcount))
-            {
-                MessageBox.Show("拆分捆绑后数量不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            int ycount = 0, mcount = 0;
+            //依次检查，提示第一条不合格的
+            if (FormUi.Warn(warehouseid == 0 ? "请选择要拆分捆绑的商品！"
+                : !int.TryParse(txt_ycount.Text.Trim(), out ycount) ? "拆分捆绑数量不能为空！"
+                : ycount > count ? "拆分捆绑数量不能大于库存数量！"
+                : txt_munit.Text.Trim() == "" ? "拆分捆绑后单位不能为空！"
+                : !int.TryParse(txt_mcount.Text.Trim(), out mcount) ? "拆分捆绑后数量不能为空！" : null)) return;
             SplitBind sb = new SplitBind();
             sb.YMaterialid = materialid;
             sb.YCount = ycount;
@@ -114,46 +89,8 @@ namespace YHVenditionManages.YHFinance
             }
             else
             {
-                MessageBox.Show("保存失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("保存失败！");
             }
-        }
-
-        private void lblclose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void lblclose_MouseEnter(object sender, EventArgs e)
-        {
-            Label lb = sender as Label;
-            switch (lb.Name)
-            {
-                case "lblclose":
-                    lb.Image = Properties.Resources.退出副本;
-                    break;
-                case "lblquery":
-                    lb.Image = Properties.Resources.搜索副本;
-                    break;
-                case "lblsave":
-                    lb.Image = Properties.Resources.保存权限_副本;
-                    break;
-            }
-        }
-
-        private void lblclose_MouseLeave(object sender, EventArgs e)
-        {
-            lblclose.Image = Properties.Resources.退出;
-            lblquery.Image = Properties.Resources.搜索;
-            lblsave.Image = Properties.Resources.保存权限;
-        }
-
-        private Label ImageLabel(string name, string text, Image img, Point loc, EventHandler click)
-        {
-            Label lb = new Label { Name = name, Text = text, Image = img, Location = loc, Size = new Size(85, 38), BackColor = Color.Transparent, Cursor = Cursors.Hand, TextAlign = ContentAlignment.MiddleCenter };
-            lb.Click += click;
-            lb.MouseEnter += new EventHandler(lblclose_MouseEnter);
-            lb.MouseLeave += new EventHandler(lblclose_MouseLeave);
-            return lb;
         }
 
         /// <summary>
@@ -161,49 +98,41 @@ namespace YHVenditionManages.YHFinance
         /// </summary>
         private TextBox Field(string caption, int x, int y, bool readOnly)
         {
-            Controls.Add(new Label { Text = caption, AutoSize = true, BackColor = Color.Transparent, Location = new Point(x, y + 4) });
-            TextBox tb = new TextBox { ReadOnly = readOnly, Location = new Point(x + 90, y), Size = new Size(130, 21) };
-            Controls.Add(tb);
-            return tb;
+            FormUi.Caption(this, caption, x, y + 4);
+            return FormUi.Place(this, new TextBox { ReadOnly = readOnly }, x + 90, y, 130);
         }
 
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            this.lbltitle = new Label { Name = "lbltitle", Text = "拆分捆绑", AutoSize = true, BackColor = Color.Transparent, Font = new Font("黑体", 14F, FontStyle.Regular, GraphicsUnit.Point, 134), Location = new Point(330, 35) };
-            this.label1 = new Label { Name = "label1", Text = "商品名称:", AutoSize = true, BackColor = Color.Transparent, Location = new Point(18, 82) };
-            this.txt_search = new TextBox { Name = "txt_search", Location = new Point(80, 78), Size = new Size(140, 21) };
-            this.lblquery = ImageLabel("lblquery", "查询", Properties.Resources.搜索, new Point(240, 70), new EventHandler(lblquery_Click));
-            this.dgvstock = new DataGridView
-            {
-                Name = "dgvstock", AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true,
-                RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, BackgroundColor = Color.White,
-                Location = new Point(11, 115), Size = new Size(723, 170)
-            };
-            this.dgvstock.CellClick += new DataGridViewCellEventHandler(this.dgvstock_CellClick);
             this.txt_name = Field("商品名称:", 30, 300, true);
             this.txt_type = Field("规格型号:", 270, 300, true);
             this.txt_unit = Field("单位:", 510, 300, true);
             this.txt_pc = Field("批次:", 30, 330, true);
             this.txt_depot = Field("仓库:", 270, 330, true);
             this.txt_count = Field("库存数量:", 510, 330, true);
-            this.Controls.Add(new Label { Text = "类型:", AutoSize = true, BackColor = Color.Transparent, Location = new Point(30, 364) });
-            this.cb_type = new ComboBox { Name = "cb_type", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(120, 360), Size = new Size(130, 20) };
+            FormUi.Caption(this, "类型:", 30, 364);
             this.txt_ycount = Field("操作数量:", 270, 360, false);
             this.txt_munit = Field("操作后单位:", 30, 390, false);
             this.txt_mcount = Field("操作后数量:", 270, 390, false);
-            this.lblsave = ImageLabel("lblsave", "保存", Properties.Resources.保存权限, new Point(530, 436), new EventHandler(lblsave_Click));
-            this.lblclose = ImageLabel("lblclose", "退出", Properties.Resources.退出, new Point(630, 436), new EventHandler(lblclose_Click));
+            // 加入次序即 Tab 次序
+            this.dgvstock = FormUi.Grid(this, 11, 115, 723, 170);
+            this.dgvstock.Name = "dgvstock";
+            this.dgvstock.CellClick += new DataGridViewCellEventHandler(this.dgvstock_CellClick);
+            this.cb_type = FormUi.Place(this, new ComboBox { Name = "cb_type", DropDownStyle = ComboBoxStyle.DropDownList }, 120, 360, 130);
+            FormUi.ImageLabel(this, "lblsave", "保存", Properties.Resources.保存权限, Properties.Resources.保存权限_副本, 530, 436, new EventHandler(lblsave_Click)).Size = new Size(85, 38);
+            FormUi.ImageLabel(this, "lblclose", "退出", Properties.Resources.退出, Properties.Resources.退出副本, 630, 436, delegate { this.Close(); }).Size = new Size(85, 38);
+            this.lblquery = FormUi.ImageLabel(this, "lblquery", "查询", Properties.Resources.搜索, Properties.Resources.搜索副本, 240, 70, new EventHandler(lblquery_Click));
+            this.lblquery.Size = new Size(85, 38);
+            this.txt_search = FormUi.Place(this, new TextBox { Name = "txt_search" }, 80, 78, 140);
+            this.label1 = FormUi.Caption(this, "商品名称:", 18, 82);
+            this.label1.Name = "label1";
+            FormUi.Title(this, "拆分捆绑", 330, 35).Name = "lbltitle";
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackgroundImage = Properties.Resources.窗体;
-            this.BackgroundImageLayout = ImageLayout.Stretch;
-            this.ClientSize = new Size(747, 481);
-            this.Controls.AddRange(new Control[] { dgvstock, cb_type, lblsave, lblclose, lblquery, txt_search, label1, lbltitle });
+            FormUi.Look(this, "拆分捆绑", 747, 481);
             this.DoubleBuffered = true;
-            this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "FrmSplitBind";
-            this.Text = "拆分捆绑";
             this.ResumeLayout(false);
         }
     }

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
-using YHVenditionManages.Properties;
-using YHVenditionManages.YHBasic;
+using YHVenditionManages.Controls;
 using YHVenditionModel;
 
 namespace YHVenditionManages.YHStock
@@ -56,15 +54,6 @@ namespace YHVenditionManages.YHStock
             }
         }
 
-        private void txtStock_Click(object sender, EventArgs e)
-        {
-            FrmStockUser fs = new FrmStockUser();
-            fs.StartPosition = FormStartPosition.Manual;
-            fs.Location = new Point(225, 180);
-            fs.SetStockUserEvent += new FrmStockUser.SetStockUser(frm_SetStockUserEvent);
-            fs.ShowDialog();
-        }
-
         void frm_SetStockUserEvent(string stockname, int id)
         {
             txtStock.Text = stockname;
@@ -82,16 +71,16 @@ namespace YHVenditionManages.YHStock
             decimal price, money;
             if (cb_cm.SelectedIndex < 0 || cb_depot.SelectedIndex < 0)
             {
-                MessageBox.Show("商品和仓库不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("商品和仓库不能为空！");
             }
             else if (!int.TryParse(tb_count.Text.Trim(), out count) || count <= 0 || !decimal.TryParse(tb_price.Text.Trim(), out price) || price < 0
                 || !decimal.TryParse(tb_paid.Text.Trim(), out money) || money < 0)
             {
-                MessageBox.Show("数量、单价和实付金额必须为正确的数字！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("数量、单价和实付金额必须为正确的数字！");
             }
             else if (money > price * count)
             {
-                MessageBox.Show("实付金额不能大于总金额！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("实付金额不能大于总金额！");
             }
             else
             {
@@ -105,7 +94,7 @@ namespace YHVenditionManages.YHStock
         {
             if (dgdetail.CurrentRow != null)
             {
-                ((DataRowView)dgdetail.CurrentRow.DataBoundItem).Delete();
+                FormUi.Current(dgdetail).Delete();
                 SumBind();
             }
         }
@@ -132,19 +121,19 @@ namespace YHVenditionManages.YHStock
             string sid = tb_sid.Text.Trim();
             if (lines.Rows.Count <= 0)
             {
-                MessageBox.Show("产品信息不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("产品信息不能为空！");
             }
             else if (sid == "")
             {
-                MessageBox.Show("单据号不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("单据号不能为空！");
             }
             else if (txtStock.Text.Trim() == "")
             {
-                MessageBox.Show("供货商名称不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("供货商名称不能为空！");
             }
             else if (!StockBLL.IsStockSidOne(sid))
             {
-                MessageBox.Show("该单据号已经存在!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("该单据号已经存在!");
             }
             else
             {
@@ -183,44 +172,9 @@ namespace YHVenditionManages.YHStock
                 }
                 else
                 {
-                    MessageBox.Show("保存单据失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    FormUi.Warn("保存单据失败！");
                 }
             }
-        }
-
-        private void lbladd_MouseEnter(object sender, EventArgs e)
-        {
-            Label lb = sender as Label;
-            switch (lb.Name)
-            {
-                case "lbladd":
-                    lb.Image = Resources.添加副本;
-                    break;
-                case "lblclose":
-                    lb.Image = Resources.退出副本;
-                    break;
-                case "lbldelete":
-                    lb.Image = Resources.删除副本;
-                    break;
-                case "lbladdold":
-                    lb.Image = Resources.添加商品副本;
-                    break;
-                default:
-                    break;
-            }
-        }
-
-        private void lbladd_MouseLeave(object sender, EventArgs e)
-        {
-            this.lbladd.Image = Resources.添加;
-            this.lblclose.Image = Resources.退出;
-            this.lbldelete.Image = Resources.删除;
-            this.lbladdold.Image = Resources.添加商品;
-        }
-
-        private void lblclose_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
     }
 }

@@ -4,9 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
-using YHVenditionManages.Properties;
+using YHVenditionManages.Controls;
 using YHVenditionManages.YHBasic;
 using YHVenditionModel;
+using R = YHVenditionManages.Properties.Resources;
 
 namespace YHVenditionManages.YHStock
 {
@@ -21,14 +22,11 @@ namespace YHVenditionManages.YHStock
         private DateTimePicker dtp_begin;
         private DateTimePicker dtp_end;
         private TextBox txtStock;
-        private Label lblquery;
         private DataGridView dgmain;
         private DataGridView dgdetail;
         private Panel panelBack;
         private TextBox tb_count;
         private TextBox tb_money;
-        private Label lblback;
-        private Label lblclose;
 
         public FrmStockSelect(int _empId, int _mode)
         {
@@ -37,7 +35,6 @@ namespace YHVenditionManages.YHStock
             mode = _mode;
             label4.Text = new string[] { "采购进货查询", "采购退货查询", "采购退货" }[mode];
             panelBack.Visible = mode == 2;
-            this.dtp_begin.Value = DateTime.Now.Date.AddDays(1 - DateTime.Now.Day);//本月1日
         }
 
         private string OddType
@@ -65,15 +62,6 @@ namespace YHVenditionManages.YHStock
             }
         }
 
-        private void txtStock_Click(object sender, EventArgs e)
-        {
-            FrmStockUser fs = new FrmStockUser();
-            fs.StartPosition = FormStartPosition.Manual;
-            fs.Location = new Point(225, 180);
-            fs.SetStockUserEvent += new FrmStockUser.SetStockUser(frm_SetStockUserEvent);
-            fs.ShowDialog();
-        }
-
         /// <summary>
         /// 按供货商列出其单据的明细（只列本窗体的单据类型）
         /// </summary>
@@ -97,48 +85,25 @@ namespace YHVenditionManages.YHStock
         /// </summary>
         private void lblback_Click(object sender, EventArgs e)
         {
-            int count;
-            decimal money;
-            if (dgdetail.CurrentRow == null)
-            {
-                MessageBox.Show("请选择要退货的商品！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            int count = 0;
+            decimal money = 0;
+            DataRow v = FormUi.Current(dgdetail);
+            if (FormUi.Warn(v == null ? "请选择要退货的商品！" : null)) return;
             if (StockBLL.GetStockDetailForTop50())
             {
                 MessageBox.Show("试用版软件最多添加50条采购明细信息！");
                 return;
             }
-            if (tb_count.Text.Trim() == "")
-            {
-                MessageBox.Show("退货数量不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (!int.TryParse(tb_count.Text.Trim(), out count) || count <= 0 || !decimal.TryParse(tb_money.Text.Trim(), out money) || money < 0)
-            {
-                MessageBox.Show("退货数量和退款金额必须为正确的数字！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            DataRowView v = (DataRowView)dgdetail.CurrentRow.DataBoundItem;
+            //依次检查，提示第一条不合格的
+            if (FormUi.Warn(tb_count.Text.Trim() == "" ? "退货数量不能为空！"
+                : !int.TryParse(tb_count.Text.Trim(), out count) || count <= 0 || !decimal.TryParse(tb_money.Text.Trim(), out money) || money < 0
+                ? "退货数量和退款金额必须为正确的数字！" : null)) return;
             DataRow r = StockBLL.GetVStockDetailByIDAndSmid(Convert.ToInt32(v["id"]), v["sdid"].ToString()).Rows[0];
             int left = Convert.ToInt32(r["scount"]) - Convert.ToInt32(r["bcount"]);
             decimal price = Convert.ToDecimal(r["sprice"]);
-            if (count > left)
-            {
-                MessageBox.Show("退货数量不能大于可退数量(" + left + ")！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (money > price * count)
-            {
-                MessageBox.Show("退款金额不能大于总金额！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            if (FormUi.Warn(count > left ? "退货数量不能大于可退数量(" + left + ")！" : money > price * count ? "退款金额不能大于总金额！" : null)) return;
             string sid = "th" + StockBLL.GetMaxStockMain().PadLeft(8, '0');//与进货单共用单号
-            if (!StockBLL.IsStockSidOne(sid))
-            {
-                MessageBox.Show("该单据号已经存在!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            if (FormUi.Warn(!StockBLL.IsStockSidOne(sid) ? "该单据号已经存在!" : null)) return;
             StockMain main = new StockMain();
             main.Sid = sid;
             main.ThSid = r["smid"].ToString();
@@ -171,91 +136,43 @@ namespace YHVenditionManages.YHStock
             }
             else
             {
-                MessageBox.Show("保存单据失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("保存单据失败！");
             }
-        }
-
-        private void lblclose_MouseEnter(object sender, EventArgs e)
-        {
-            Label lb = sender as Label;
-            switch (lb.Name)
-            {
-                case "lblquery":
-                    lb.Image = Resources.搜索副本;
-                    break;
-                case "lblback":
-                    lb.Image = Resources.添加副本;
-                    break;
-                case "lblclose":
-                    lb.Image = Resources.退出副本;
-                    break;
-            }
-        }
-
-        private void lblclose_MouseLeave(object sender, EventArgs e)
-        {
-            this.lblquery.Image = Resources.搜索;
-            this.lblback.Image = Resources.添加;
-            this.lblclose.Image = Resources.退出;
-        }
-
-        private void lblclose_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
 
         private void InitializeComponent()
         {
-            EventHandler enter = new EventHandler(this.lblclose_MouseEnter), leave = new EventHandler(this.lblclose_MouseLeave);
             this.SuspendLayout();
-            this.label4 = StockUI.Caption("", 320, 36);
-            this.label4.Font = new Font("黑体", 14F, FontStyle.Regular, GraphicsUnit.Point, 134);
-            this.dtp_begin = new DateTimePicker();
-            this.dtp_begin.Location = new Point(80, 75);
-            this.dtp_begin.Size = new Size(120, 21);
-            this.dtp_end = new DateTimePicker();
-            this.dtp_end.Location = new Point(270, 75);
-            this.dtp_end.Size = new Size(120, 21);
-            this.txtStock = new TextBox();
-            this.txtStock.Cursor = Cursors.Hand;
-            this.txtStock.Location = new Point(445, 75);
-            this.txtStock.ReadOnly = true;
-            this.txtStock.Size = new Size(115, 21);
-            this.txtStock.Click += new EventHandler(this.txtStock_Click);
-            this.lblquery = StockUI.ImageLabel("lblquery", "查询", Resources.搜索, 575, 70, new EventHandler(this.lblquery_Click), enter, leave);
-            this.dgmain = new DataGridView();
-            StockUI.Grid(this.dgmain, 20, 110, 715, 140, "sid", "单据号", "openoddtime", "日期", "stockname", "供货商", "factprice", "应付金额",
-                "dealprice", "实付金额", "empname", "经办人", "memo", "备注");
+            this.label4 = FormUi.Title(this, "", 320, 36);
+            FormUi.Caption(this, "开始时间:", 20, 78);
+            this.dtp_begin = FormUi.Place(this, new DateTimePicker { Value = FormUi.MonthStart }, 80, 75, 120);
+            FormUi.Caption(this, "截止时间:", 210, 78);
+            this.dtp_end = FormUi.Place(this, new DateTimePicker(), 270, 75, 120);
+            FormUi.Caption(this, "供货商:", 400, 78);
+            this.txtStock = FormUi.Place(this, new TextBox { Cursor = Cursors.Hand, ReadOnly = true }, 445, 75, 115);
+            this.txtStock.Click += delegate { FrmStockUser.Pick(frm_SetStockUserEvent); };
+            FormUi.ImageLabel(this, "lblquery", "查询", R.搜索, R.搜索副本, 575, 70, new EventHandler(this.lblquery_Click));
+            this.dgmain = FormUi.Grid(this, 20, 110, 715, 140, "sid|单据号", "openoddtime|日期", "stockname|供货商", "factprice|应付金额",
+                "dealprice|实付金额", "empname|经办人", "memo|备注");
+            this.dgmain.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dgmain.CellClick += new DataGridViewCellEventHandler(this.dgmain_CellClick);
-            this.dgdetail = new DataGridView();
-            StockUI.Grid(this.dgdetail, 20, 258, 715, 165, "smid", "单据号", "name", "商品名称", "type", "规格型号", "depotname", "仓库",
-                "pc", "批次", "unit", "单位", "sprice", "单价", "scount", "数量", "bcount", "已退数量", "planstockmoney", "应付金额",
-                "allmoney", "实付金额", "qmoney", "欠款");
-            this.tb_count = new TextBox();
-            this.tb_count.Location = new Point(60, 10);
-            this.tb_count.Size = new Size(80, 21);
-            this.tb_money = new TextBox();
-            this.tb_money.Location = new Point(215, 10);
-            this.tb_money.Size = new Size(80, 21);
-            this.lblback = StockUI.ImageLabel("lblback", "退货", Resources.添加, 310, 5, new EventHandler(this.lblback_Click), enter, leave);
-            this.panelBack = new Panel();
-            this.panelBack.BackColor = Color.Transparent;
-            this.panelBack.Location = new Point(20, 435);
-            this.panelBack.Size = new Size(400, 40);
-            this.panelBack.Controls.AddRange(new Control[] { StockUI.Caption("退货数量:", 0, 13), this.tb_count, StockUI.Caption("退款金额:", 155, 13), this.tb_money, this.lblback });
-            this.lblclose = StockUI.ImageLabel("lblclose", "退出", Resources.退出, 660, 450, new EventHandler(this.lblclose_Click), enter, leave);
+            this.dgdetail = FormUi.Grid(this, 20, 258, 715, 165, "smid|单据号", "name|商品名称", "type|规格型号", "depotname|仓库",
+                "pc|批次", "unit|单位", "sprice|单价", "scount|数量", "bcount|已退数量", "planstockmoney|应付金额",
+                "allmoney|实付金额", "qmoney|欠款");
+            this.dgdetail.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.panelBack = FormUi.Place(this, new Panel { BackColor = Color.Transparent, Height = 40 }, 20, 435, 400);
+            FormUi.Caption(panelBack, "退货数量:", 0, 13);
+            this.tb_count = FormUi.Place(panelBack, new TextBox(), 60, 10, 80);
+            FormUi.Caption(panelBack, "退款金额:", 155, 13);
+            this.tb_money = FormUi.Place(panelBack, new TextBox(), 215, 10, 80);
+            FormUi.ImageLabel(panelBack, "lblback", "退货", R.添加, R.添加副本, 310, 5, new EventHandler(this.lblback_Click));
+            FormUi.ImageLabel(this, "lblclose", "退出", R.退出, R.退出副本, 660, 450, delegate { Close(); });
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
-            this.BackgroundImage = Resources.窗体;
-            this.BackgroundImageLayout = ImageLayout.Stretch;
-            this.ClientSize = new Size(755, 502);
-            this.Controls.AddRange(new Control[] { this.label4, StockUI.Caption("开始时间:", 20, 78), this.dtp_begin, StockUI.Caption("截止时间:", 210, 78), this.dtp_end,
-                StockUI.Caption("供货商:", 400, 78), this.txtStock, this.lblquery, this.dgmain, this.dgdetail, this.panelBack, this.lblclose });
+            FormUi.Look(this, "采购单查询", 755, 502);
             this.DoubleBuffered = true;
-            this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "FrmStockSelect";
-            this.Text = "采购单查询";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

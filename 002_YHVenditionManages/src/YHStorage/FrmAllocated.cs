@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 using YHVenditionModel;
 
 namespace YHVenditionManages.YHStorage
@@ -37,30 +38,32 @@ namespace YHVenditionManages.YHStorage
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            StorageControls.Caption(this, "库存调拨", 250, 20, 14F);
-            dgware = StorageControls.StockPicker(this, 55);
-            StorageControls.Caption(this, "调拨类型:", 20, 300);
-            cb_type = StorageControls.Place(this, new ComboBox(), "cb_type", 85, 296, 120);
-            cb_type.DropDownStyle = ComboBoxStyle.DropDownList;
+            FormUi.Title(this, "库存调拨", 250, 20);
+            dgware = FormUi.StockPicker(this, 55);
+            FormUi.Caption(this, "调拨类型:", 20, 300);
+            cb_type = FormUi.Place(this, new ComboBox { Name = "cb_type", DropDownStyle = ComboBoxStyle.DropDownList }, 85, 296, 120);
             cb_type.Items.AddRange(new object[] { "调入调出", "外库调出", "外库调入" });
             cb_type.SelectedIndexChanged += new EventHandler(cb_type_SelectedIndexChanged);
-            StorageControls.Caption(this, "调入仓库:", 230, 300);
-            cb_depot = StorageControls.Place(this, new ComboBox(), "cb_depot", 295, 296, 120);
-            cb_depot.DropDownStyle = ComboBoxStyle.DropDownList;
-            StorageControls.Caption(this, "外库名称:", 20, 330);
-            tb_dname = StorageControls.Place(this, new TextBox(), "tb_dname", 85, 326, 120);
-            StorageControls.Caption(this, "调拨数量:", 230, 330);
-            tb_count = StorageControls.Place(this, new TextBox(), "tb_count", 295, 326, 120);
-            StorageControls.Caption(this, "经手人:", 20, 360);
-            cb_empname = StorageControls.Place(this, new ComboBox(), "cb_empname", 85, 356, 120);
-            cb_empname.DropDownStyle = ComboBoxStyle.DropDownList;
-            StorageControls.Caption(this, "调拨时间:", 230, 360);
-            dtp_time = StorageControls.Place(this, new DateTimePicker(), "dtp_time", 295, 356, 140);
-            StorageControls.Caption(this, "备注:", 20, 390);
-            tb_memo = StorageControls.Place(this, new TextBox(), "tb_memo", 85, 386, 495);
-            StorageControls.Button(this, "btnSave", "保存", Properties.Resources.btnSave_Image, 200, 422, new EventHandler(btnSave_Click));
-            StorageControls.Button(this, "btnCancel", "取消", Properties.Resources.btnCancel_Image, 330, 422, delegate { this.Close(); });
-            StorageControls.Look(this, "FrmAllocated", "库存调拨", 600, 460);
+            FormUi.Caption(this, "调入仓库:", 230, 300);
+            cb_depot = FormUi.Place(this, new ComboBox { Name = "cb_depot", DropDownStyle = ComboBoxStyle.DropDownList }, 295, 296, 120);
+            FormUi.Caption(this, "外库名称:", 20, 330);
+            tb_dname = FormUi.Place(this, new TextBox { Name = "tb_dname" }, 85, 326, 120);
+            FormUi.Caption(this, "调拨数量:", 230, 330);
+            tb_count = FormUi.Place(this, new TextBox { Name = "tb_count" }, 295, 326, 120);
+            FormUi.Caption(this, "经手人:", 20, 360);
+            cb_empname = FormUi.Place(this, new ComboBox { Name = "cb_empname", DropDownStyle = ComboBoxStyle.DropDownList }, 85, 356, 120);
+            FormUi.Caption(this, "调拨时间:", 230, 360);
+            dtp_time = FormUi.Place(this, new DateTimePicker { Name = "dtp_time" }, 295, 356, 140);
+            FormUi.Caption(this, "备注:", 20, 390);
+            tb_memo = FormUi.Place(this, new TextBox { Name = "tb_memo" }, 85, 386, 495);
+            Button save = FormUi.Button(this, "btnSave", "保存", Properties.Resources.btnSave_Image, 200, 422, new EventHandler(btnSave_Click));
+            Button cancel = FormUi.Button(this, "btnCancel", "取消", Properties.Resources.btnCancel_Image, 330, 422, delegate { this.Close(); });
+            save.BackColor = cancel.BackColor = Color.White;
+            save.Height = cancel.Height = 21;
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            FormUi.Look(this, "库存调拨", 600, 460);
+            this.Name = "FrmAllocated";
             this.DoubleBuffered = true;
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -80,34 +83,15 @@ namespace YHVenditionManages.YHStorage
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            DataRowView row = StorageControls.Current(dgware);
+            DataRow row = FormUi.Current(dgware);
             string type = cb_type.Text;
-            int count;
-            if (row == null)
-            {
-                MessageBox.Show("请选择商品！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (tb_count.Text.Trim() == "")
-            {
-                MessageBox.Show("调拨数量不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (!int.TryParse(tb_count.Text.Trim(), out count))
-            {
-                MessageBox.Show("调拨数量格式不正确！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (type != "外库调入" && count > Convert.ToDecimal(row["wquerys"]))
-            {
-                MessageBox.Show("调拨数量不能大于库存数量！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (cb_empname.Text == "")
-            {
-                MessageBox.Show("经手人不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            int count = 0;
+            //依次检查，提示第一条不合格的
+            if (FormUi.Warn(row == null ? "请选择商品！"
+                : tb_count.Text.Trim() == "" ? "调拨数量不能为空！"
+                : !int.TryParse(tb_count.Text.Trim(), out count) ? "调拨数量格式不正确！"
+                : type != "外库调入" && count > Convert.ToDecimal(row["wquerys"]) ? "调拨数量不能大于库存数量！"
+                : cb_empname.Text == "" ? "经手人不能为空！" : null)) return;
             int wid = Convert.ToInt32(row["id"]);
             int depotid = Convert.ToInt32(row["depotid"]);
             DepotAllocated d = new DepotAllocated();
@@ -128,7 +112,7 @@ namespace YHVenditionManages.YHStorage
             }
             else
             {
-                MessageBox.Show("保存单据失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("保存单据失败！");
             }
         }
     }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 using R = YHVenditionManages.Properties.Resources;
 
 namespace YHVenditionManages.YHStorage
@@ -17,48 +18,40 @@ namespace YHVenditionManages.YHStorage
         private DateTimePicker dtp_begin;
         private DateTimePicker dtp_end;
         private CheckBox ck_all;
-        private Label lblquery;
-        private Label lblclose;
 
         /// <param name="_inventory">true 为库存盘点查询，false 为报损查询</param>
         public FrmStorageSelect(bool _inventory)
         {
             inventory = _inventory;
             InitializeComponent();
-            // 开始时间默认为本月1日
-            dtp_begin.Value = DateTime.Now.Date.AddDays(1 - DateTime.Now.Day);
         }
 
         private void InitializeComponent()
         {
             this.SuspendLayout();
             string title = inventory ? "库存盘点查询" : "报损查询";
-            StorageControls.Caption(this, title, 310, 35, 14F);
-            StorageControls.Caption(this, "开始时间:", 18, 82);
-            dtp_begin = StorageControls.Place(this, new DateTimePicker(), "dtp_begin", 80, 78, 125);
-            StorageControls.Caption(this, "截止时间:", 215, 82);
-            dtp_end = StorageControls.Place(this, new DateTimePicker(), "dtp_end", 277, 78, 125);
+            FormUi.Title(this, title, 310, 35);
+            FormUi.Caption(this, "开始时间:", 18, 82);
+            // 开始时间默认为本月1日
+            dtp_begin = FormUi.Place(this, new DateTimePicker { Name = "dtp_begin", Value = FormUi.MonthStart }, 80, 78, 125);
+            FormUi.Caption(this, "截止时间:", 215, 82);
+            dtp_end = FormUi.Place(this, new DateTimePicker { Name = "dtp_end" }, 277, 78, 125);
             if (inventory)
             {
-                ck_all = StorageControls.Place(this, new CheckBox(), "ck_all", 420, 78, 60);
-                ck_all.BackColor = Color.Transparent;
-                ck_all.Text = "全部";
+                ck_all = FormUi.Place(this, new CheckBox { Name = "ck_all", BackColor = Color.Transparent, Height = 21, Text = "全部" }, 420, 78, 60);
             }
-            lblquery = StorageControls.ImageLabel(this, "lblquery", "查询", R.搜索, new Rectangle(547, 72, 85, 38));
-            lblquery.Click += new EventHandler(lblquery_Click);
-            lblclose = StorageControls.ImageLabel(this, "lblclose", "退出", R.退出, new Rectangle(610, 436, 100, 30));
-            lblclose.Click += delegate { this.Close(); };
-            foreach (Label lb in new Label[] { lblquery, lblclose })
-            {
-                lb.MouseEnter += new EventHandler(lblclose_MouseEnter);
-                lb.MouseLeave += new EventHandler(lblclose_MouseLeave);
-            }
+            FormUi.ImageLabel(this, "lblquery", "查询", R.搜索, R.搜索副本, 547, 72, new EventHandler(lblquery_Click)).Size = new Size(85, 38);
+            FormUi.ImageLabel(this, "lblclose", "退出", R.退出, R.退出副本, 610, 436, delegate { this.Close(); }).Width = 100;
             string[] cols = inventory
                 ? new string[] { "name|商品名称", "type|规格型号", "unit|单位", "pc|批次", "depotname|仓库", "oldquantity|原有数量", "nowquantity|盘点数量", "quantity|盈亏数量", "empname|盘点人", "operatedate|盘点时间" }
                 : new string[] { "name|商品名称", "type|规格型号", "unit|单位", "pc|批次", "depotname|仓库", "lossquery|报损数量", "losstype|报损类型", "operateman|经手人", "operatedate|报损时间", "mark|备注" };
-            dgselect = StorageControls.Grid(this, new Rectangle(11, 115, 723, 315), cols);
+            dgselect = FormUi.Grid(this, 11, 115, 723, 315, cols);
+            dgselect.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dgselect.Name = "dgselect";
-            StorageControls.Look(this, "FrmStorageSelect", title, 747, 481);
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            FormUi.Look(this, title, 747, 481);
+            this.Name = "FrmStorageSelect";
             this.DoubleBuffered = true;
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -77,18 +70,6 @@ namespace YHVenditionManages.YHStorage
             {
                 MessageBox.Show("当前查询条件没有数据!");
             }
-        }
-
-        private void lblclose_MouseEnter(object sender, EventArgs e)
-        {
-            Label lb = sender as Label;
-            lb.Image = lb.Name == "lblquery" ? R.搜索副本 : R.退出副本;
-        }
-
-        private void lblclose_MouseLeave(object sender, EventArgs e)
-        {
-            lblquery.Image = R.搜索;
-            lblclose.Image = R.退出;
         }
     }
 }

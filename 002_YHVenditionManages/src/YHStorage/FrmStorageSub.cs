@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 using YHVenditionModel;
 
 namespace YHVenditionManages.YHStorage
@@ -35,29 +36,33 @@ namespace YHVenditionManages.YHStorage
         {
             this.SuspendLayout();
             string title = inventory ? "库存盘点" : "报损";
-            StorageControls.Caption(this, title, 250, 20, 14F);
-            dgware = StorageControls.StockPicker(this, 55);
-            StorageControls.Caption(this, (inventory ? "盘点" : "报损") + "数量:", 20, 300);
-            tb_count = StorageControls.Place(this, new TextBox(), "tb_count", 85, 296, 100);
-            StorageControls.Caption(this, "经手人:  " + empname, 420, 300);
+            FormUi.Title(this, title, 250, 20);
+            dgware = FormUi.StockPicker(this, 55);
+            FormUi.Caption(this, (inventory ? "盘点" : "报损") + "数量:", 20, 300);
+            tb_count = FormUi.Place(this, new TextBox { Name = "tb_count" }, 85, 296, 100);
+            FormUi.Caption(this, "经手人:  " + empname, 420, 300);
             if (inventory)
             {
-                StorageControls.Caption(this, "盘点时间:", 200, 300);
-                dtp_date = StorageControls.Place(this, new DateTimePicker(), "dtp_date", 265, 296, 140);
+                FormUi.Caption(this, "盘点时间:", 200, 300);
+                dtp_date = FormUi.Place(this, new DateTimePicker { Name = "dtp_date" }, 265, 296, 140);
             }
             else
             {
-                StorageControls.Caption(this, "报损类型:", 200, 300);
-                cb_type = StorageControls.Place(this, new ComboBox(), "cb_type", 265, 296, 100);
-                cb_type.DropDownStyle = ComboBoxStyle.DropDownList;
+                FormUi.Caption(this, "报损类型:", 200, 300);
+                cb_type = FormUi.Place(this, new ComboBox { Name = "cb_type", DropDownStyle = ComboBoxStyle.DropDownList }, 265, 296, 100);
                 cb_type.Items.AddRange(new object[] { "损坏", "损耗" });
                 cb_type.SelectedIndex = 0;
-                StorageControls.Caption(this, "备注:", 20, 334);
-                tb_memo = StorageControls.Place(this, new TextBox(), "tb_memo", 85, 330, 495);
+                FormUi.Caption(this, "备注:", 20, 334);
+                tb_memo = FormUi.Place(this, new TextBox { Name = "tb_memo" }, 85, 330, 495);
             }
-            StorageControls.Button(this, "btnSave", "保存", Properties.Resources.btnSave_Image, 200, 370, new EventHandler(btnSave_Click));
-            StorageControls.Button(this, "btnCancel", "取消", Properties.Resources.btnCancel_Image, 330, 370, delegate { this.Close(); });
-            StorageControls.Look(this, "FrmStorageSub", title, 600, 410);
+            Button save = FormUi.Button(this, "btnSave", "保存", Properties.Resources.btnSave_Image, 200, 370, new EventHandler(btnSave_Click));
+            Button cancel = FormUi.Button(this, "btnCancel", "取消", Properties.Resources.btnCancel_Image, 330, 370, delegate { this.Close(); });
+            save.BackColor = cancel.BackColor = Color.White;
+            save.Height = cancel.Height = 21;
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            FormUi.Look(this, title, 600, 410);
+            this.Name = "FrmStorageSub";
             this.DoubleBuffered = true;
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -66,23 +71,12 @@ namespace YHVenditionManages.YHStorage
         private void btnSave_Click(object sender, EventArgs e)
         {
             string what = inventory ? "盘点数量" : "报损数量";
-            DataRowView row = StorageControls.Current(dgware);
-            decimal count;
-            if (row == null)
-            {
-                MessageBox.Show("请选择商品！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (tb_count.Text.Trim() == "")
-            {
-                MessageBox.Show(what + "不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (!decimal.TryParse(tb_count.Text.Trim(), out count))
-            {
-                MessageBox.Show(what + "格式不正确！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            DataRow row = FormUi.Current(dgware);
+            decimal count = 0;
+            //依次检查，提示第一条不合格的
+            if (FormUi.Warn(row == null ? "请选择商品！"
+                : tb_count.Text.Trim() == "" ? what + "不能为空！"
+                : !decimal.TryParse(tb_count.Text.Trim(), out count) ? what + "格式不正确！" : null)) return;
             decimal have = Convert.ToDecimal(row["wquerys"]);
             int wareid = Convert.ToInt32(row["id"]);
             bool ok;
@@ -103,11 +97,7 @@ namespace YHVenditionManages.YHStorage
             }
             else
             {
-                if (count > have)
-                {
-                    MessageBox.Show("报损数量不能大于库存数量！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
+                if (FormUi.Warn(count > have ? "报损数量不能大于库存数量！" : null)) return;
                 MaterialLoss ml = new MaterialLoss();
                 ml.LossQuery = count;
                 ml.OperateDate = DateTime.Now;
@@ -127,7 +117,7 @@ namespace YHVenditionManages.YHStorage
             }
             else
             {
-                MessageBox.Show("保存失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("保存失败！");
             }
         }
     }

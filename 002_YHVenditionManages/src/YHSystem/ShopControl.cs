@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 
 namespace YHVenditionManages.YHSystem
 {
@@ -10,25 +11,12 @@ namespace YHVenditionManages.YHSystem
     /// </summary>
     public class ShopControl : Form
     {
-        private Label label1;
         private DataGridView dgshop;
-        private DataGridViewTextBoxColumn Column1;
-        private DataGridViewTextBoxColumn Column2;
-        private DataGridViewTextBoxColumn Column3;
-        private DataGridViewTextBoxColumn Column4;
-        private DataGridViewCheckBoxColumn Column5;
         private GroupBox groupBox1;
-        private Label label2;
-        private Label label3;
-        private Label label4;
         private TextBox tb_name;
         private TextBox tb_phone;
         private TextBox tb_address;
         private CheckBox cb_local;
-        private Label lbladd;
-        private Button btnSave;
-        private Label lbldelete;
-        private Label lblclose;
 
         private int shopid = 0; //0为新增
 
@@ -40,161 +28,32 @@ namespace YHVenditionManages.YHSystem
 
         private void InitializeComponent()
         {
-            this.label1 = new Label();
-            this.dgshop = new DataGridView();
-            this.Column1 = new DataGridViewTextBoxColumn();
-            this.Column2 = new DataGridViewTextBoxColumn();
-            this.Column3 = new DataGridViewTextBoxColumn();
-            this.Column4 = new DataGridViewTextBoxColumn();
-            this.Column5 = new DataGridViewCheckBoxColumn();
-            this.groupBox1 = new GroupBox();
-            this.label2 = new Label();
-            this.label3 = new Label();
-            this.label4 = new Label();
-            this.tb_name = new TextBox();
-            this.tb_phone = new TextBox();
-            this.tb_address = new TextBox();
-            this.cb_local = new CheckBox();
-            this.lbladd = new Label();
-            this.btnSave = new Button();
-            this.lbldelete = new Label();
-            this.lblclose = new Label();
-            ((System.ComponentModel.ISupportInitialize)(this.dgshop)).BeginInit();
-            this.groupBox1.SuspendLayout();
             this.SuspendLayout();
-            // label1
-            this.label1.AutoSize = true;
-            this.label1.BackColor = Color.Transparent;
-            this.label1.Font = new Font("黑体", 14F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.label1.Location = new Point(220, 24);
-            this.label1.Name = "label1";
-            this.label1.Text = "销售单据店名设置";
-            // dgshop
-            this.dgshop.AllowUserToAddRows = false;
-            this.dgshop.AllowUserToDeleteRows = false;
-            this.dgshop.AutoGenerateColumns = false;
-            this.dgshop.BackgroundColor = Color.White;
-            this.dgshop.Columns.AddRange(new DataGridViewColumn[] { this.Column1, this.Column2, this.Column3, this.Column4, this.Column5 });
-            this.dgshop.Location = new Point(20, 60);
-            this.dgshop.MultiSelect = false;
+            FormUi.Title(this, "销售单据店名设置", 220, 24).Name = "label1";
+            this.dgshop = FormUi.Grid(this, 20, 60, 560, 200, "id||0", "jname|店铺名称|150", "address|地址|210", "phone|电话|110");
+            this.dgshop.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "islocal", HeaderText = "本地店铺", Name = "islocal", Width = 80 });
             this.dgshop.Name = "dgshop";
-            this.dgshop.ReadOnly = true;
-            this.dgshop.RowHeadersVisible = false;
-            this.dgshop.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgshop.Size = new Size(560, 200);
             this.dgshop.CellClick += new DataGridViewCellEventHandler(this.dgshop_CellClick);
-            this.Column1.DataPropertyName = "id";
-            this.Column1.Name = "Column1";
-            this.Column1.Visible = false;
-            this.Column2.DataPropertyName = "jname";
-            this.Column2.HeaderText = "店铺名称";
-            this.Column2.Name = "Column2";
-            this.Column2.Width = 150;
-            this.Column3.DataPropertyName = "address";
-            this.Column3.HeaderText = "地址";
-            this.Column3.Name = "Column3";
-            this.Column3.Width = 210;
-            this.Column4.DataPropertyName = "phone";
-            this.Column4.HeaderText = "电话";
-            this.Column4.Name = "Column4";
-            this.Column4.Width = 110;
-            this.Column5.DataPropertyName = "islocal";
-            this.Column5.HeaderText = "本地店铺";
-            this.Column5.Name = "Column5";
-            this.Column5.Width = 80;
-            // groupBox1
-            this.groupBox1.BackColor = Color.Transparent;
-            this.groupBox1.Controls.AddRange(new Control[] { this.label2, this.label3, this.label4, this.tb_name, this.tb_phone, this.tb_address, this.cb_local });
-            this.groupBox1.Location = new Point(20, 270);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(560, 110);
-            this.groupBox1.Text = "添加店铺";
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(20, 25);
-            this.label2.Name = "label2";
-            this.label2.Text = "店铺名称：";
-            this.tb_name.Location = new Point(90, 20);
-            this.tb_name.Name = "tb_name";
-            this.tb_name.Size = new Size(200, 21);
-            this.label3.AutoSize = true;
-            this.label3.Location = new Point(310, 25);
-            this.label3.Name = "label3";
-            this.label3.Text = "电    话：";
-            this.tb_phone.Location = new Point(380, 20);
-            this.tb_phone.Name = "tb_phone";
-            this.tb_phone.Size = new Size(160, 21);
-            this.label4.AutoSize = true;
-            this.label4.Location = new Point(20, 55);
-            this.label4.Name = "label4";
-            this.label4.Text = "地    址：";
-            this.tb_address.Location = new Point(90, 50);
-            this.tb_address.Name = "tb_address";
-            this.tb_address.Size = new Size(450, 21);
-            this.cb_local.AutoSize = true;
-            this.cb_local.Location = new Point(90, 80);
-            this.cb_local.Name = "cb_local";
-            this.cb_local.Text = "本地店铺（销售单上打印此店名）";
-            // lbladd
-            this.lbladd.BackColor = Color.Transparent;
-            this.lbladd.Cursor = Cursors.Hand;
-            this.lbladd.Image = Properties.Resources.添加;
-            this.lbladd.Location = new Point(130, 392);
-            this.lbladd.Name = "lbladd";
-            this.lbladd.Size = new Size(75, 30);
-            this.lbladd.Text = "添加";
-            this.lbladd.TextAlign = ContentAlignment.MiddleCenter;
-            this.lbladd.MouseLeave += new EventHandler(this.lbladd_MouseLeave);
-            this.lbladd.Click += new EventHandler(this.lbladd_Click);
-            this.lbladd.MouseEnter += new EventHandler(this.lbladd_MouseEnter);
-            // btnSave
-            this.btnSave.BackColor = Color.White;
-            this.btnSave.Image = Properties.Resources.btnSave_Image;
-            this.btnSave.ImageAlign = ContentAlignment.MiddleLeft;
-            this.btnSave.Location = new Point(230, 396);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new Size(57, 23);
-            this.btnSave.Text = "保存";
-            this.btnSave.TextAlign = ContentAlignment.MiddleRight;
-            this.btnSave.UseVisualStyleBackColor = false;
-            this.btnSave.Click += new EventHandler(this.btnSave_Click);
-            // lbldelete
-            this.lbldelete.BackColor = Color.Transparent;
-            this.lbldelete.Cursor = Cursors.Hand;
-            this.lbldelete.Image = Properties.Resources.删除;
-            this.lbldelete.Location = new Point(310, 392);
-            this.lbldelete.Name = "lbldelete";
-            this.lbldelete.Size = new Size(75, 30);
-            this.lbldelete.Text = "删除";
-            this.lbldelete.TextAlign = ContentAlignment.MiddleCenter;
-            this.lbldelete.MouseLeave += new EventHandler(this.lbladd_MouseLeave);
-            this.lbldelete.Click += new EventHandler(this.lbldelete_Click);
-            this.lbldelete.MouseEnter += new EventHandler(this.lbladd_MouseEnter);
-            // lblclose
-            this.lblclose.BackColor = Color.Transparent;
-            this.lblclose.Cursor = Cursors.Hand;
-            this.lblclose.Image = Properties.Resources.退出;
-            this.lblclose.Location = new Point(490, 392);
-            this.lblclose.Name = "lblclose";
-            this.lblclose.Size = new Size(75, 30);
-            this.lblclose.Text = "退出";
-            this.lblclose.TextAlign = ContentAlignment.MiddleCenter;
-            this.lblclose.MouseLeave += new EventHandler(this.lbladd_MouseLeave);
-            this.lblclose.Click += new EventHandler(this.lblclose_Click);
-            this.lblclose.MouseEnter += new EventHandler(this.lbladd_MouseEnter);
-            // ShopControl
+            this.groupBox1 = FormUi.Place(this, new GroupBox { BackColor = Color.Transparent, Height = 110, Name = "groupBox1", Text = "添加店铺" }, 20, 270, 560);
+            FormUi.Caption(groupBox1, "店铺名称：", 20, 25).Name = "label2";
+            this.tb_name = FormUi.Place(groupBox1, new TextBox { Name = "tb_name" }, 90, 20, 200);
+            FormUi.Caption(groupBox1, "电    话：", 310, 25).Name = "label3";
+            this.tb_phone = FormUi.Place(groupBox1, new TextBox { Name = "tb_phone" }, 380, 20, 160);
+            FormUi.Caption(groupBox1, "地    址：", 20, 55).Name = "label4";
+            this.tb_address = FormUi.Place(groupBox1, new TextBox { Name = "tb_address" }, 90, 50, 450);
+            this.cb_local = new CheckBox { AutoSize = true, Location = new Point(90, 80), Name = "cb_local", Text = "本地店铺（销售单上打印此店名）" };
+            this.groupBox1.Controls.Add(this.cb_local);
+            FormUi.ImageLabel(this, "lbladd", "添加", Properties.Resources.添加, Properties.Resources.添加副本, 130, 392, new EventHandler(this.lbladd_Click));
+            Button save = FormUi.Button(this, "btnSave", "保存", Properties.Resources.btnSave_Image, 230, 396, new EventHandler(this.btnSave_Click));
+            save.BackColor = Color.White;
+            save.UseVisualStyleBackColor = false;
+            FormUi.ImageLabel(this, "lbldelete", "删除", Properties.Resources.删除, Properties.Resources.删除副本, 310, 392, new EventHandler(this.lbldelete_Click));
+            FormUi.ImageLabel(this, "lblclose", "退出", Properties.Resources.退出, Properties.Resources.退出副本, 490, 392, delegate { this.Close(); });
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackgroundImage = Properties.Resources.窗体;
-            this.BackgroundImageLayout = ImageLayout.Stretch;
-            this.ClientSize = new Size(600, 440);
-            this.Controls.AddRange(new Control[] { this.label1, this.dgshop, this.groupBox1, this.lbladd, this.btnSave, this.lbldelete, this.lblclose });
+            FormUi.Look(this, "销售单据店名设置", 600, 440);
             this.DoubleBuffered = true;
-            this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "ShopControl";
-            this.Text = "销售单据店名设置";
-            ((System.ComponentModel.ISupportInitialize)(this.dgshop)).EndInit();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -242,11 +101,7 @@ namespace YHVenditionManages.YHSystem
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (tb_name.Text.Trim() == "")
-            {
-                MessageBox.Show("店铺名称不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            if (FormUi.Warn(tb_name.Text.Trim() == "" ? "店铺名称不能为空！" : null)) return;
             int i;
             if (shopid == 0)
                 i = ShopControlBLL.InsertShop(tb_name.Text.Trim(), tb_address.Text.Trim(), tb_phone.Text.Trim(), cb_local.Checked);
@@ -260,47 +115,20 @@ namespace YHVenditionManages.YHSystem
             }
             else
             {
-                MessageBox.Show("操作失败！请联系管理员", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("操作失败！请联系管理员");
             }
         }
 
         private void lbldelete_Click(object sender, EventArgs e)
         {
             // 删除选中的行
-            if (dgshop.CurrentRow == null)
-            {
-                MessageBox.Show("请先选择要删除的店铺！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            if (FormUi.Warn(dgshop.CurrentRow == null ? "请先选择要删除的店铺！" : null)) return;
             if (MessageBox.Show("您确定要执行删除操作吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
                 ShopControlBLL.DeleteShopById(int.Parse(dgshop.CurrentRow.Cells[0].Value.ToString()));
                 ClearText();
                 DataBind();
             }
-        }
-
-        private void lbladd_MouseEnter(object sender, EventArgs e)
-        {
-            Label lb = sender as Label;
-            switch (lb.Name)
-            {
-                case "lbladd": lb.Image = Properties.Resources.添加副本; break;
-                case "lbldelete": lb.Image = Properties.Resources.删除副本; break;
-                case "lblclose": lb.Image = Properties.Resources.退出副本; break;
-            }
-        }
-
-        private void lbladd_MouseLeave(object sender, EventArgs e)
-        {
-            lbladd.Image = Properties.Resources.添加;
-            lbldelete.Image = Properties.Resources.删除;
-            lblclose.Image = Properties.Resources.退出;
-        }
-
-        private void lblclose_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
     }
 }

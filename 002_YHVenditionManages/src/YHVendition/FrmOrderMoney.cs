@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 using YHVenditionManages.Properties;
 
 namespace YHVenditionManages.YHVendition
@@ -24,23 +26,25 @@ namespace YHVenditionManages.YHVendition
 
         private void InitializeComponent()
         {
-            VenditionUi.Dress(this, "销售补额", 760, 480);
-            VenditionUi.Text(this, "开始时间:", 20, 64);
-            dtp_begin = VenditionUi.Date(this, 80, 60, true);
-            VenditionUi.Text(this, "截止时间:", 205, 64);
-            dtp_end = VenditionUi.Date(this, 265, 60, false);
-            VenditionUi.Button(this, "lblquery", "搜索", Resources.搜索, Resources.搜索副本, 400, 56, delegate { mode = 1; DataBind(); });
-            VenditionUi.Button(this, "lblall", "全部", Resources.销售查询, Resources.销售查询_副本, 485, 56, delegate { mode = 0; DataBind(); });
-            dgdetail = VenditionUi.Grid(this, 20, 92, 720, 300, "omid", "单据号", "oddtype", "单据类型", "clientname", "客户", "name", "商品名称",
-                "planordmoney", "应收金额", "allmoney", "实收金额", "qmoney", "欠款金额", "sprice", "单价", "scount", "数量",
-                "pc", "批次", "openoddtime", "开单时间", "memo", "备注");
-            VenditionUi.Text(this, "补额金额:", 20, 409);
-            tb_money = VenditionUi.Add(this, new TextBox(), 80, 405, 90);
-            VenditionUi.Text(this, "备注:", 185, 409);
-            tb_mark = VenditionUi.Add(this, new TextBox(), 220, 405, 230);
-            VenditionUi.Button(this, "lbladd", "补额", Resources.添加, Resources.添加副本, 495, 400, new EventHandler(lbladd_Click));
-            VenditionUi.Button(this, "lbldelete", "账转", Resources.删除, Resources.删除副本, 580, 400, new EventHandler(lbldelete_Click));
-            VenditionUi.Button(this, "lblclose", "退出", Resources.退出, Resources.退出副本, 665, 440, delegate { Close(); });
+            FormUi.Look(this, "销售补额", 760, 480);
+            this.BackColor = Color.White;
+            FormUi.Title(this, "销售补额", -1, 24);
+            FormUi.Caption(this, "开始时间:", 20, 64);
+            dtp_begin = FormUi.Place(this, new DateTimePicker { Value = FormUi.MonthStart }, 80, 60, 115);
+            FormUi.Caption(this, "截止时间:", 205, 64);
+            dtp_end = FormUi.Place(this, new DateTimePicker(), 265, 60, 115);
+            FormUi.ImageLabel(this, "lblquery", "搜索", Resources.搜索, Resources.搜索副本, 400, 56, delegate { mode = 1; DataBind(); });
+            FormUi.ImageLabel(this, "lblall", "全部", Resources.销售查询, Resources.销售查询_副本, 485, 56, delegate { mode = 0; DataBind(); });
+            dgdetail = FormUi.Green(FormUi.Grid(this, 20, 92, 720, 300, "omid|单据号", "oddtype|单据类型", "clientname|客户", "name|商品名称",
+                "planordmoney|应收金额", "allmoney|实收金额", "qmoney|欠款金额", "sprice|单价", "scount|数量",
+                "pc|批次", "openoddtime|开单时间", "memo|备注"));
+            FormUi.Caption(this, "补额金额:", 20, 409);
+            tb_money = FormUi.Place(this, new TextBox(), 80, 405, 90);
+            FormUi.Caption(this, "备注:", 185, 409);
+            tb_mark = FormUi.Place(this, new TextBox(), 220, 405, 230);
+            FormUi.ImageLabel(this, "lbladd", "补额", Resources.添加, Resources.添加副本, 495, 400, new EventHandler(lbladd_Click));
+            FormUi.ImageLabel(this, "lbldelete", "账转", Resources.删除, Resources.删除副本, 580, 400, new EventHandler(lbldelete_Click));
+            FormUi.ImageLabel(this, "lblclose", "退出", Resources.退出, Resources.退出副本, 665, 440, delegate { Close(); });
         }
 
         private void DataBind()
@@ -51,23 +55,23 @@ namespace YHVenditionManages.YHVendition
         /// <summary>补额：金额不能超过欠款（应收 - 实收）</summary>
         private void lbladd_Click(object sender, EventArgs e)
         {
-            DataRow r = VenditionUi.Row(dgdetail);
+            DataRow r = FormUi.Current(dgdetail);
             decimal money;
             if (r == null)
             {
-                VenditionUi.Warn("请选择销售明细！");
+                FormUi.Warn("请选择销售明细！");
             }
             else if (tb_money.Text.Trim() == "")
             {
-                VenditionUi.Warn("补额金额不能为空！");
+                FormUi.Warn("补额金额不能为空！");
             }
             else if (!decimal.TryParse(tb_money.Text.Trim(), out money))
             {
-                VenditionUi.Warn("补额金额必须为数字！");
+                FormUi.Warn("补额金额必须为数字！");
             }
             else if (money > Convert.ToDecimal(r["qmoney"]))
             {
-                VenditionUi.Warn("补额金额不能大于欠款金额！");
+                FormUi.Warn("补额金额不能大于欠款金额！");
             }
             else
             {
@@ -77,7 +81,7 @@ namespace YHVenditionManages.YHVendition
                 }
                 else
                 {
-                    MessageBox.Show("补额失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    FormUi.Warn("补额失败！");
                 }
                 tb_money.Text = "";
                 tb_mark.Text = "";
@@ -88,12 +92,12 @@ namespace YHVenditionManages.YHVendition
         /// <summary>账转：该明细不再列为欠款</summary>
         private void lbldelete_Click(object sender, EventArgs e)
         {
-            DataRow r = VenditionUi.Row(dgdetail);
+            DataRow r = FormUi.Current(dgdetail);
             if (r == null)
             {
-                VenditionUi.Warn("请选择销售明细！");
+                FormUi.Warn("请选择销售明细！");
             }
-            else if (MessageBox.Show("您确定要执行账转操作吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            else if (FormUi.Confirm("账转"))
             {
                 OrderBLL.RetcationOrderDetail(r["id"].ToString());
                 DataBind();

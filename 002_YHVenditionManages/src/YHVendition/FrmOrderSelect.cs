@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 using YHVenditionModel;
 using YHVenditionManages.Properties;
 
@@ -31,34 +33,37 @@ namespace YHVenditionManages.YHVendition
 
         private void InitializeComponent()
         {
-            VenditionUi.Dress(this, back ? "退货查询" : "销售单查询", 760, 500);
-            VenditionUi.Text(this, "开始时间:", 20, 64);
-            dtp_begin = VenditionUi.Date(this, 80, 60, true);
-            VenditionUi.Text(this, "截止时间:", 205, 64);
-            dtp_end = VenditionUi.Date(this, 265, 60, false);
+            string title = back ? "退货查询" : "销售单查询";
+            FormUi.Look(this, title, 760, 500);
+            this.BackColor = Color.White;
+            FormUi.Title(this, title, -1, 24);
+            FormUi.Caption(this, "开始时间:", 20, 64);
+            dtp_begin = FormUi.Place(this, new DateTimePicker { Value = FormUi.MonthStart }, 80, 60, 115);
+            FormUi.Caption(this, "截止时间:", 205, 64);
+            dtp_end = FormUi.Place(this, new DateTimePicker(), 265, 60, 115);
             if (back)
             {
-                VenditionUi.Text(this, "退货类型:", 390, 64);
-                cb_type = VenditionUi.Add(this, new ComboBox(), 450, 60, 90);
-                cb_type.DropDownStyle = ComboBoxStyle.DropDownList;
+                FormUi.Caption(this, "退货类型:", 390, 64);
+                cb_type = FormUi.Place(this, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 450, 60, 90);
                 cb_type.Items.AddRange(new object[] { "全部", "订单退货", "现金退货" });
                 cb_type.SelectedIndex = 0;
             }
             else
             {
-                VenditionUi.Button(this, "lblall", "全部明细", Resources.销售查询, Resources.销售查询_副本, 645, 56, new EventHandler(lblall_Click));
+                FormUi.ImageLabel(this, "lblall", "全部明细", Resources.销售查询, Resources.销售查询_副本, 645, 56, new EventHandler(lblall_Click));
             }
-            VenditionUi.Button(this, "lblquery", "搜索", Resources.搜索, Resources.搜索副本, 560, 56, new EventHandler(lblquery_Click));
-            dgmain = VenditionUi.Grid(this, 20, 92, 720, 160, "sid", "单据号", "oddtype", "单据类型", "clientname", "客户", "openoddtime", "开单时间",
-                "factprice", "应收金额", "dealprice", "实收金额", "empname", "经手人", "memo", "备注");
+            FormUi.ImageLabel(this, "lblquery", "搜索", Resources.搜索, Resources.搜索副本, 560, 56, new EventHandler(lblquery_Click));
+            dgmain = FormUi.Green(FormUi.Grid(this, 20, 92, 720, 160, "sid|单据号", "oddtype|单据类型", "clientname|客户", "openoddtime|开单时间",
+                "factprice|应收金额", "dealprice|实收金额", "empname|经手人", "memo|备注"));
             dgmain.SelectionChanged += new EventHandler(dgmain_SelectionChanged);
-            dgdetail = VenditionUi.Grid(this, 20, 260, 720, 190, "omid", "单据号", "name", "商品名称", "type", "规格型号", "unit", "单位", "pc", "批次",
-                "sprice", "单价", "scount", "数量", "planordmoney", "应收金额", "allmoney", "实收金额", "qmoney", "欠款", "memo", "备注");
+            dgdetail = FormUi.Grid(this, 20, 260, 720, 190, "omid|单据号", "name|商品名称", "type|规格型号", "unit|单位", "pc|批次",
+                "sprice|单价", "scount|数量", "planordmoney|应收金额", "allmoney|实收金额", "qmoney|欠款", "memo|备注");
             if (back)
             {
-                VenditionUi.Col(dgdetail, "thsid", "原销售明细");
+                FormUi.Columns(dgdetail, "thsid|原销售明细");
             }
-            VenditionUi.Button(this, "lblclose", "退出", Resources.退出, Resources.退出副本, 665, 460, delegate { Close(); });
+            FormUi.Green(dgdetail);
+            FormUi.ImageLabel(this, "lblclose", "退出", Resources.退出, Resources.退出副本, 665, 460, delegate { Close(); });
         }
 
         private void lblquery_Click(object sender, EventArgs e)
@@ -75,7 +80,7 @@ namespace YHVenditionManages.YHVendition
 
         private void dgmain_SelectionChanged(object sender, EventArgs e)
         {
-            DataRow r = VenditionUi.Row(dgmain);
+            DataRow r = FormUi.Current(dgmain);
             if (r != null)
             {
                 dgdetail.DataSource = OrderBLL.GetOrderDataDetailByOmid(r["sid"].ToString());

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 using YHVenditionModel;
 using YHVenditionManages.Properties;
 
@@ -30,24 +32,26 @@ namespace YHVenditionManages.YHVendition
 
         private void InitializeComponent()
         {
-            VenditionUi.Dress(this, "选择销售商品", 720, 470);
-            VenditionUi.Text(this, "商品名称:", 20, 68);
-            tb_name = VenditionUi.Add(this, new TextBox(), 85, 64, 160);
+            FormUi.Look(this, "选择销售商品", 720, 470);
+            this.BackColor = Color.White;
+            FormUi.Title(this, "选择销售商品", -1, 24);
+            FormUi.Caption(this, "商品名称:", 20, 68);
+            tb_name = FormUi.Place(this, new TextBox(), 85, 64, 160);
             tb_name.TextChanged += delegate { DataBind(); };
-            dgware = VenditionUi.Grid(this, 20, 92, 680, 260, "name", "商品名称", "type", "规格型号", "unit", "单位", "pc", "批次",
-                "depotname", "仓库", "stockprice", "进价", "outprice", "售价", "wquerys", "库存数量");
+            dgware = FormUi.Green(FormUi.Grid(this, 20, 92, 680, 260, "name|商品名称", "type|规格型号", "unit|单位", "pc|批次",
+                "depotname|仓库", "stockprice|进价", "outprice|售价", "wquerys|库存数量"));
             dgware.SelectionChanged += new EventHandler(dgware_SelectionChanged);
-            lb_sel = VenditionUi.Text(this, "已选商品：", 20, 362);
-            VenditionUi.Text(this, "数量:", 20, 392);
-            tb_count = VenditionUi.Add(this, new TextBox(), 60, 388, 70);
-            VenditionUi.Text(this, "单价:", 145, 392);
-            tb_price = VenditionUi.Add(this, new TextBox(), 185, 388, 70);
-            VenditionUi.Text(this, "实收金额:", 270, 392);
-            tb_money = VenditionUi.Add(this, new TextBox(), 335, 388, 80);
-            VenditionUi.Text(this, "备注:", 430, 392);
-            tb_memo = VenditionUi.Add(this, new TextBox(), 470, 388, 230);
-            VenditionUi.Button(this, "lbladd", "添加", Resources.添加, Resources.添加副本, 540, 425, new EventHandler(lbladd_Click));
-            VenditionUi.Button(this, "lblclose", "退出", Resources.退出, Resources.退出副本, 625, 425, delegate { Close(); });
+            lb_sel = FormUi.Caption(this, "已选商品：", 20, 362);
+            FormUi.Caption(this, "数量:", 20, 392);
+            tb_count = FormUi.Place(this, new TextBox(), 60, 388, 70);
+            FormUi.Caption(this, "单价:", 145, 392);
+            tb_price = FormUi.Place(this, new TextBox(), 185, 388, 70);
+            FormUi.Caption(this, "实收金额:", 270, 392);
+            tb_money = FormUi.Place(this, new TextBox(), 335, 388, 80);
+            FormUi.Caption(this, "备注:", 430, 392);
+            tb_memo = FormUi.Place(this, new TextBox(), 470, 388, 230);
+            FormUi.ImageLabel(this, "lbladd", "添加", Resources.添加, Resources.添加副本, 540, 425, new EventHandler(lbladd_Click));
+            FormUi.ImageLabel(this, "lblclose", "退出", Resources.退出, Resources.退出副本, 625, 425, delegate { Close(); });
         }
 
         private void DataBind()
@@ -58,7 +62,7 @@ namespace YHVenditionManages.YHVendition
         /// <summary>选中库存行时单价取商品售价</summary>
         private void dgware_SelectionChanged(object sender, EventArgs e)
         {
-            DataRow r = VenditionUi.Row(dgware);
+            DataRow r = FormUi.Current(dgware);
             if (r != null)
             {
                 lb_sel.Text = "已选商品：" + r["name"] + "  " + r["pc"] + "  库存 " + r["wquerys"];
@@ -68,35 +72,35 @@ namespace YHVenditionManages.YHVendition
 
         private void lbladd_Click(object sender, EventArgs e)
         {
-            DataRow r = VenditionUi.Row(dgware);
+            DataRow r = FormUi.Current(dgware);
             decimal count, price, money;
             if (r == null)
             {
-                VenditionUi.Warn("请选择商品！");
+                FormUi.Warn("请选择商品！");
             }
             else if (tb_count.Text.Trim() == "")
             {
-                VenditionUi.Warn("数量不能为空！");
+                FormUi.Warn("数量不能为空！");
             }
             else if (!decimal.TryParse(tb_count.Text.Trim(), out count))
             {
-                VenditionUi.Warn("数量必须为数字！");
+                FormUi.Warn("数量必须为数字！");
             }
             else if (count <= 0)
             {
-                VenditionUi.Warn("数量必须大于0！");
+                FormUi.Warn("数量必须大于0！");
             }
             else if (count > Convert.ToDecimal(r["wquerys"]))
             {
-                VenditionUi.Warn("数量不能大于库存数量！");
+                FormUi.Warn("数量不能大于库存数量！");
             }
             else if (!decimal.TryParse(tb_price.Text.Trim(), out price))
             {
-                VenditionUi.Warn("单价必须为数字！");
+                FormUi.Warn("单价必须为数字！");
             }
             else if (!decimal.TryParse(tb_money.Text.Trim(), out money))
             {
-                VenditionUi.Warn("实收金额必须为数字！");
+                FormUi.Warn("实收金额必须为数字！");
             }
             else
             {

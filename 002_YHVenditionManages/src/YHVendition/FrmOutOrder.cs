@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using YHVenditionBLL;
+using YHVenditionManages.Controls;
 using YHVenditionModel;
 using YHVenditionManages.Properties;
 
@@ -33,34 +35,35 @@ namespace YHVenditionManages.YHVendition
 
         private void InitializeComponent()
         {
-            VenditionUi.Dress(this, "顾客退货", 760, 520);
-            VenditionUi.Text(this, "开始时间:", 20, 64);
-            dtp_begin = VenditionUi.Date(this, 80, 60, true);
-            VenditionUi.Text(this, "截止时间:", 205, 64);
-            dtp_end = VenditionUi.Date(this, 265, 60, false);
-            VenditionUi.Text(this, "销售类型:", 390, 64);
-            cb_type = VenditionUi.Add(this, new ComboBox(), 450, 60, 90);
-            cb_type.DropDownStyle = ComboBoxStyle.DropDownList;
+            FormUi.Look(this, "顾客退货", 760, 520);
+            this.BackColor = Color.White;
+            FormUi.Title(this, "顾客退货", -1, 24);
+            FormUi.Caption(this, "开始时间:", 20, 64);
+            dtp_begin = FormUi.Place(this, new DateTimePicker { Value = FormUi.MonthStart }, 80, 60, 115);
+            FormUi.Caption(this, "截止时间:", 205, 64);
+            dtp_end = FormUi.Place(this, new DateTimePicker(), 265, 60, 115);
+            FormUi.Caption(this, "销售类型:", 390, 64);
+            cb_type = FormUi.Place(this, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 450, 60, 90);
             cb_type.Items.AddRange(new object[] { "现金销售", "订单销售" });
             cb_type.SelectedIndex = 0;
-            VenditionUi.Button(this, "lblquery", "搜索", Resources.搜索, Resources.搜索副本, 560, 56, new EventHandler(lblquery_Click));
-            dgmain = VenditionUi.Grid(this, 20, 90, 720, 105, "sid", "销售单号", "oddtype", "单据类型", "openoddtime", "开单时间",
-                "factprice", "应收金额", "dealprice", "实收金额", "memo", "备注");
+            FormUi.ImageLabel(this, "lblquery", "搜索", Resources.搜索, Resources.搜索副本, 560, 56, new EventHandler(lblquery_Click));
+            dgmain = FormUi.Green(FormUi.Grid(this, 20, 90, 720, 105, "sid|销售单号", "oddtype|单据类型", "openoddtime|开单时间",
+                "factprice|应收金额", "dealprice|实收金额", "memo|备注"));
             dgmain.SelectionChanged += new EventHandler(dgmain_SelectionChanged);
-            dgdetail = VenditionUi.Grid(this, 20, 200, 720, 120, "name", "商品名称", "type", "规格型号", "unit", "单位", "pc", "批次",
-                "sprice", "单价", "scount", "销售数量", "backcount", "已退数量", "allmoney", "实收金额");
-            VenditionUi.Text(this, "退货数量:", 20, 334);
-            tb_count = VenditionUi.Add(this, new TextBox(), 80, 330, 80);
-            VenditionUi.Text(this, "退款金额:", 175, 334);
-            tb_money = VenditionUi.Add(this, new TextBox(), 235, 330, 80);
-            VenditionUi.Button(this, "lbladd", "添加", Resources.添加, Resources.添加副本, 580, 325, new EventHandler(lbladd_Click));
-            VenditionUi.Button(this, "lbldelete", "删除", Resources.删除, Resources.删除副本, 665, 325, new EventHandler(lbldelete_Click));
-            dgback = VenditionUi.Grid(this, 20, 362, 720, 105, "name", "商品名称", "unit", "单位", "pc", "批次", "sprice", "单价",
-                "scount", "退货数量", "allmoney", "退款金额");
-            VenditionUi.Text(this, "退货单号:", 20, 482);
-            lb_sid = VenditionUi.Text(this, "", 80, 482);
-            VenditionUi.Button(this, "lblsave", "保存", Resources.btnSave_Image, Resources.btnSave_Image, 580, 475, new EventHandler(lblsave_Click));
-            VenditionUi.Button(this, "lblclose", "退出", Resources.退出, Resources.退出副本, 665, 475, delegate { Close(); });
+            dgdetail = FormUi.Green(FormUi.Grid(this, 20, 200, 720, 120, "name|商品名称", "type|规格型号", "unit|单位", "pc|批次",
+                "sprice|单价", "scount|销售数量", "backcount|已退数量", "allmoney|实收金额"));
+            FormUi.Caption(this, "退货数量:", 20, 334);
+            tb_count = FormUi.Place(this, new TextBox(), 80, 330, 80);
+            FormUi.Caption(this, "退款金额:", 175, 334);
+            tb_money = FormUi.Place(this, new TextBox(), 235, 330, 80);
+            FormUi.ImageLabel(this, "lbladd", "添加", Resources.添加, Resources.添加副本, 580, 325, new EventHandler(lbladd_Click));
+            FormUi.ImageLabel(this, "lbldelete", "删除", Resources.删除, Resources.删除副本, 665, 325, new EventHandler(lbldelete_Click));
+            dgback = FormUi.Green(FormUi.Grid(this, 20, 362, 720, 105, "name|商品名称", "unit|单位", "pc|批次", "sprice|单价",
+                "scount|退货数量", "allmoney|退款金额"));
+            FormUi.Caption(this, "退货单号:", 20, 482);
+            lb_sid = FormUi.Caption(this, "", 80, 482);
+            FormUi.ImageLabel(this, "lblsave", "保存", Resources.btnSave_Image, Resources.btnSave_Image, 580, 475, new EventHandler(lblsave_Click));
+            FormUi.ImageLabel(this, "lblclose", "退出", Resources.退出, Resources.退出副本, 665, 475, delegate { Close(); });
         }
 
         private void lblquery_Click(object sender, EventArgs e)
@@ -75,7 +78,7 @@ namespace YHVenditionManages.YHVendition
         /// <summary>选中销售单：列出明细及已退数量，待退清单清空（一张退货单只对一张销售单）</summary>
         private void dgmain_SelectionChanged(object sender, EventArgs e)
         {
-            DataRow r = VenditionUi.Row(dgmain);
+            DataRow r = FormUi.Current(dgmain);
             if (r == null || r["sid"].ToString() == saleSid)
             {
                 return;
@@ -100,10 +103,10 @@ namespace YHVenditionManages.YHVendition
                 MessageBox.Show("试用版软件最多添加50条销售明细信息！");
                 return;
             }
-            DataRow r = VenditionUi.Row(dgdetail);
+            DataRow r = FormUi.Current(dgdetail);
             if (r == null)
             {
-                VenditionUi.Warn("请选择退货商品！");
+                FormUi.Warn("请选择退货商品！");
                 return;
             }
             // 可退数量 = 销售数量 - 已退数量 - 本单已加入的数量
@@ -118,19 +121,19 @@ namespace YHVenditionManages.YHVendition
             decimal count, money;
             if (tb_count.Text.Trim() == "")
             {
-                VenditionUi.Warn("退货数量不能为空！");
+                FormUi.Warn("退货数量不能为空！");
             }
             else if (!decimal.TryParse(tb_count.Text.Trim(), out count))
             {
-                VenditionUi.Warn("退货数量必须为数字！");
+                FormUi.Warn("退货数量必须为数字！");
             }
             else if (count > left)
             {
-                VenditionUi.Warn("退货数量不能大于可退数量(" + left + ")！");
+                FormUi.Warn("退货数量不能大于可退数量(" + left + ")！");
             }
             else if (!decimal.TryParse(tb_money.Text.Trim(), out money))
             {
-                VenditionUi.Warn("退款金额必须为数字！");
+                FormUi.Warn("退款金额必须为数字！");
             }
             else
             {
@@ -144,7 +147,7 @@ namespace YHVenditionManages.YHVendition
 
         private void lbldelete_Click(object sender, EventArgs e)
         {
-            DataRow r = VenditionUi.Row(dgback);
+            DataRow r = FormUi.Current(dgback);
             if (r != null)
             {
                 dtback.Rows.Remove(r);
@@ -155,13 +158,13 @@ namespace YHVenditionManages.YHVendition
         {
             if (dtback == null || dtback.Rows.Count <= 0)
             {
-                VenditionUi.Warn("退货商品信息不能为空！");
+                FormUi.Warn("退货商品信息不能为空！");
                 return;
             }
             string sid = lb_sid.Text;
             if (!OrderBLL.IsOrderSidOne(sid))
             {
-                MessageBox.Show("该单据号已经存在!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("该单据号已经存在!");
                 return;
             }
             OrderMain om = new OrderMain();
@@ -211,7 +214,7 @@ namespace YHVenditionManages.YHVendition
             }
             else
             {
-                MessageBox.Show("保存单据失败！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                FormUi.Warn("保存单据失败！");
             }
         }
     }
