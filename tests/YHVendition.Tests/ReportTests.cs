@@ -44,6 +44,10 @@ namespace YHVendition.Tests
                 DataRow sale = dt.Select("omid='" + now + "'")[0];
                 Assert.Equal(20, Number(sale["allmoneys"]));
                 Assert.Equal(10, Number(sale["profits"]));
+                // 退货行带单据类型，金额为退款：财务管理的总金额减去它
+                DataRow back = dt.Select("omid='" + nowBack + "'")[0];
+                Assert.Equal("现金退货", back["oddtype"].ToString());
+                Assert.Equal(10, Number(back["allmoneys"]));
             }
             Assert.Equal(15 - 10, decimal.Parse(OrderBLL.GetOrderDetailByMaterialid(cmid)));
             InRangeOnly((b, e) => OrderBLL.GetOrderOfTable("time", b, e), "omid", old, now);

@@ -77,7 +77,8 @@ namespace YHVenditionManages.YHFinance
             decimal money = 0, profit = 0;
             foreach (DataRow r in dtp.Rows)
             {
-                money += r["allmoneys"] == DBNull.Value ? 0 : Convert.ToDecimal(r["allmoneys"]);
+                // 退货行的金额为退款，从总金额中减去（利润已为负数）
+                money += (r["oddtype"].ToString().EndsWith("退货") ? -1 : 1) * (r["allmoneys"] == DBNull.Value ? 0 : Convert.ToDecimal(r["allmoneys"]));
                 profit += r["profits"] == DBNull.Value ? 0 : Convert.ToDecimal(r["profits"]);
             }
             dgvorder.DataSource = dtp;
