@@ -256,7 +256,6 @@ namespace YHVenditionManages.YHVendition
             // 
             // cb_empname
             // 
-            this.cb_empname.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.cb_empname.DisplayMember = "empName";
             this.cb_empname.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_empname.FormattingEnabled = true;
