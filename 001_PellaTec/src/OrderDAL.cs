@@ -18,9 +18,9 @@ namespace PellaTec
         /// <returns></returns>
         public static DataTable GetOrderDataDetail()
         {
-            // Only lines whose planned amount is still above the charged amount are returned,
-            // meaning lines with a price difference left to settle.
-            string sql = "select * from v_OrderDataDetail where [planordmoney] > [allmoney]";
+            // Only lines whose planned amount is still above the charged amount and that were not
+            // written off are returned, meaning lines with a price difference left to settle.
+            string sql = "select * from v_OrderDataDetail where [planordmoney] > [allmoney] and [shifoubue]=False";
             DataTable dt = new DataTable();
             dt = db.GetTableOle(sql);
             return dt;

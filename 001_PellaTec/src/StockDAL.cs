@@ -17,7 +17,7 @@ namespace PellaTec
         /// <returns></returns>
         public static DataTable GetStockInDetailOfMoney()
         {
-            string sql = "select * from v_StockInDetail where [planstockmoney] > [allmoney]";
+            string sql = "select * from v_StockInDetail where [planstockmoney] > [allmoney] and [shifoubue]=False";
             DataTable dt = new DataTable();
             dt = db.GetTableOle(sql);
             return dt;

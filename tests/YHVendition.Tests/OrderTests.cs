@@ -76,6 +76,7 @@ namespace YHVendition.Tests
 
             Assert.Equal(1, OrderBLL.RetcationOrderDetail(writtenOff));
             Assert.False(unpaid(writtenOff));
+            Assert.Empty(OrderBLL.GetOrderDataDetail().Select("id='" + writtenOff + "'"));
         }
     }
 }

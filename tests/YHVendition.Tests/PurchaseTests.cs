@@ -61,6 +61,7 @@ namespace YHVendition.Tests
 
             Assert.Equal(1, StockBLL.RetcationStockDetail(writtenOff + "-1"));
             Assert.False(unpaid(writtenOff));
+            Assert.Empty(StockBLL.GetStockInDetailOfMoney().Select("smid='" + writtenOff + "'"));
         }
 
         [Fact]
