@@ -68,6 +68,7 @@ namespace YHVenditionManages.YHBasic
             // 
             this.lbladd.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbladd.Image = global::YHVenditionManages.Properties.Resources.齿轮2;
+            this.lbladd.Text = "添加";
             this.lbladd.Location = new System.Drawing.Point(391, 70);
             this.lbladd.Name = "lbladd";
             this.lbladd.Size = new System.Drawing.Size(57, 43);
@@ -81,6 +82,7 @@ namespace YHVenditionManages.YHBasic
             this.lblclose.BackColor = System.Drawing.Color.Transparent;
             this.lblclose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblclose.Image = global::YHVenditionManages.Properties.Resources.退出;
+            this.lblclose.Text = "退出";
             this.lblclose.Location = new System.Drawing.Point(468, 431);
             this.lblclose.Name = "lblclose";
             this.lblclose.Size = new System.Drawing.Size(75, 30);
