@@ -235,6 +235,7 @@ namespace YHVenditionManages.YHBasic
             // lbladdunit
             // 
             this.lbladdunit.Image = Properties.Resources.齿轮2;
+            this.lbladdunit.Text = "添加";
             this.lbladdunit.Location = new Point(312, 61);
             this.lbladdunit.Name = "lbladdunit";
             this.lbladdunit.Size = new Size(58, 41);
