@@ -15,7 +15,6 @@ namespace YHVenditionBLL
         public static bool InStockAndDetail(StockMain stockMain, List<StockDetail> list, string type, int eid) { return StockDAL.InStockAndDetail(stockMain, list, type, eid); }
         public static int AddSCode() { return StockDAL.AddSCode(); }
         public static DataTable GetVStockInDetail(string smid) { return StockDAL.GetVStockInDetail(smid); }
-        public static DataTable GetVStockIn(DateTime begin, DateTime end) { return StockDAL.GetVStockIn(begin, end); }
         public static DataTable GetVStockInByOddType(DateTime begin, DateTime end) { return StockDAL.GetVStockInByOddType(begin, end); }
         public static DataTable GetVStockDetailByIDAndSmid(int id, string smid) { return StockDAL.GetVStockDetailByIDAndSmid(id, smid); }
         public static string GetVStockInDetailByStockUserId(string stockuserid) { return StockDAL.GetVStockInDetailByStockUserId(stockuserid); }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using PellaTec;
 using Xunit;
 using YHVenditionBLL;
 using YHVenditionModel;
@@ -18,13 +19,13 @@ namespace YHVendition.Tests
             Buy(cmid, "P1", 4, 5, 15, DateTime.Now);
             Buy(cmid, "P2", 1, 6, 6, DateTime.Now);
 
-            DataTable rows = WareHouseBLL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", 1, "个");
+            DataTable rows = WareHouseDAL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", 1, "个");
             Assert.Single(rows.Rows);
             Assert.Equal(14, Number(rows.Rows[0]["inquery"]));
             Assert.Equal(70, Number(rows.Rows[0]["planoutmoney"]));
             Assert.Equal(65, Number(rows.Rows[0]["outmoney"]));
             Assert.Equal(5, Number(rows.Rows[0]["stockprice"]));
-            Assert.Single(WareHouseBLL.SelectWareHouseByCmidAndPc(cmid, "P2").Rows);
+            Assert.Single(WareHouseDAL.SelectWareHouseByCmidAndPc(cmid, "P2").Rows);
         }
 
         [Fact]
@@ -77,7 +78,7 @@ namespace YHVendition.Tests
         [Fact]
         public void FiftyPurchaseLinesReachTheTrialLimit()
         {
-            string sids = string.Join(",", StockBLL.GetVStockIn(DateTime.MinValue, DateTime.MaxValue).Rows.Cast<DataRow>().Select(r => "'" + r["sid"] + "'"));
+            string sids = string.Join(",", StockDAL.GetVStockIn(DateTime.MinValue, DateTime.MaxValue).Rows.Cast<DataRow>().Select(r => "'" + r["sid"] + "'"));
             int lines = sids == "" ? 0 : StockBLL.GetVStockInDetailBySmidLike(sids).Rows.Count;
             int cmid = NewProduct(Unique("浴巾"));
             string sid = Unique("jh");

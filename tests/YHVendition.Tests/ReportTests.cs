@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using PellaTec;
 using Xunit;
 using YHVenditionBLL;
 using YHVenditionModel;
@@ -75,7 +76,7 @@ namespace YHVendition.Tests
             };
             string oldBack = back(Old), nowBack = back(DateTime.Now);
 
-            InRangeOnly(StockBLL.GetVStockIn, "sid", old, now);
+            InRangeOnly(StockDAL.GetVStockIn, "sid", old, now);
             InRangeOnly(StockBLL.GetVStockInByOddType, "sid", old, now);
             InRangeOnly(StockBLL.GetStockOutMain, "sid", oldBack, nowBack);
             Assert.False(Has(StockBLL.GetVStockInByOddType(Old.AddDays(-1), Old.AddDays(1)), "sid", oldBack));

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using PellaTec;
 using Xunit;
 using YHVenditionBLL;
 using YHVenditionModel;
@@ -60,7 +61,7 @@ namespace YHVendition.Tests
             Assert.True(split());
             Assert.True(split());
             Assert.Equal(6, Number(Stock(cmid, "P1")["inquery"]));
-            DataTable pieces = WareHouseBLL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", 1, "片");
+            DataTable pieces = WareHouseDAL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", 1, "片");
             Assert.Single(pieces.Rows);
             Assert.Equal(40, Number(pieces.Rows[0]["inquery"]));
         }

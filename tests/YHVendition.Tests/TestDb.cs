@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using PellaTec;
 using Xunit;
 using YHVenditionBLL;
 using YHVenditionModel;
@@ -55,7 +56,7 @@ namespace YHVendition.Tests
         /// <summary>The t_warehouse row of an item and batch.</summary>
         protected static DataRow Stock(int cmid, string pc)
         {
-            return WareHouseBLL.SelectWareHouseByCmidAndPc(cmid, pc).Rows[0];
+            return WareHouseDAL.SelectWareHouseByCmidAndPc(cmid, pc).Rows[0];
         }
 
         /// <summary>现金销售 of one line from a stock row; returns the sale number (its line is number + "-1").</summary>
