@@ -5,6 +5,7 @@
 // join). An empty database is filled from the script named by the connection string's Schema key
 // (relative to the program's folder).
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
@@ -62,14 +63,23 @@ namespace JetStandIn
             }
         }
 
+        /// <summary>Databases already checked for their schema in this process.</summary>
+        private static readonly HashSet<string> Checked = new HashSet<string>();
+
         public override void Open()
         {
             Inner.Open();
-            using (SqliteCommand count = new SqliteCommand("select count(*) from sqlite_master", Inner))
+            lock (Checked)
             {
-                if (schema != null && Convert.ToInt64(count.ExecuteScalar()) == 0)
+                if (schema != null && Checked.Add(Inner.ConnectionString))
                 {
-                    new SqliteCommand(File.ReadAllText(schema), Inner).ExecuteNonQuery();
+                    using (SqliteCommand count = new SqliteCommand("select count(*) from sqlite_master", Inner))
+                    {
+                        if (Convert.ToInt64(count.ExecuteScalar()) == 0)
+                        {
+                            new SqliteCommand(File.ReadAllText(schema), Inner).ExecuteNonQuery();
+                        }
+                    }
                 }
             }
         }
