@@ -9,6 +9,6 @@ namespace YHVenditionBLL
     public static class WareHouseBLL
     {
         public static DataTable GetWareHouseWarning() { return WareHouseDAL.GetWareHouseWarning(); }
-        public static DataTable GetWareHouseToolsByName(string name) { return WareHouseDAL.GetWareHouseToolsByName(name); }
+        public static DataTable GetWareHouseToolsByName(string name, bool all = false) { return WareHouseDAL.GetWareHouseToolsByName(name, all); }
     }
 }

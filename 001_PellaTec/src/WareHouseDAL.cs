@@ -20,11 +20,11 @@ namespace PellaTec
 
         #region 根据商品、批次查询库存
         /// <summary>
-        /// 根据商品、批次查询库存
+        /// 根据商品、批次查询库存（调入生成的库存行没有批次，按空批次查到）
         /// </summary>
         public static DataTable SelectWareHouseByCmidAndPc(int cmid, string pc)
         {
-            string sql = "select * from t_warehouse where [materialid]=? and [pc]=?";
+            string sql = "select * from t_warehouse where [materialid]=? and iif(isnull([pc]),'',[pc])=?";
             return db.GetTableOle(sql, cmid, pc);
         }
         #endregion
@@ -40,13 +40,13 @@ namespace PellaTec
         }
         #endregion
 
-        #region 按商品名称查询有货的库存
+        #region 按商品名称查询库存
         /// <summary>
-        /// 按商品名称查询有货的库存
+        /// 按商品名称查询有货的库存；all 为 true 时也列出已无货的库存行（其进销金额仍在）
         /// </summary>
-        public static DataTable GetWareHouseToolsByName(string name)
+        public static DataTable GetWareHouseToolsByName(string name, bool all = false)
         {
-            string sql = "select * from v_warehouseTools where [name] like ? and [wquerys] > 0";
+            string sql = "select * from v_warehouseTools where [name] like ?" + (all ? "" : " and [wquerys] > 0");
             return db.GetTableOle(sql, "%" + name + "%");
         }
         #endregion

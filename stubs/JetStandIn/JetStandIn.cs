@@ -2,8 +2,8 @@
 // A DbProviderFactory whose connections are Mono.Data.Sqlite's; the command hands the Access SQL
 // on to SQLite, rewriting only what SQLite lacks, outside quoted text: #date# literals, isnull(x),
 // quoted dates in the current culture's general form, and + before quoted text (Jet's string
-// join). An empty database is filled from the script named by the connection string's Schema key
-// (relative to the program's folder).
+// join). Its data adapter reads a figure the SQL computes as decimal. An empty database is filled
+// from the script named by the connection string's Schema key (relative to the program's folder).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -39,8 +39,25 @@ namespace JetStandIn
         }
     }
 
+    /// <summary>
+    /// Types the columns as Jet does: a figure the SQL computes carries no declared type, and
+    /// Mono.Data.Sqlite would type it by the first row's value (a whole number makes the column
+    /// Int64, so a later 11.5 reads 12); such a column is filled as decimal.
+    /// </summary>
     public sealed class JetDataAdapter : DbDataAdapter
     {
+        protected override int Fill(DataTable[] dataTables, IDataReader dataReader, int startRecord, int maxRecords)
+        {
+            DataTable dt = dataTables[0];
+            // Columns are added in the reader's order; from a repeated name on, Fill adds the rest.
+            for (int i = 0; i < dataReader.FieldCount && i == dt.Columns.Count && !dt.Columns.Contains(dataReader.GetName(i)); i++)
+            {
+                Type type = dataReader.GetFieldType(i);
+                bool computed = dataReader.GetDataTypeName(i) == "" && (type == typeof(long) || type == typeof(double));
+                dt.Columns.Add(dataReader.GetName(i), computed ? typeof(decimal) : type);
+            }
+            return base.Fill(dataTables, dataReader, startRecord, maxRecords);
+        }
     }
 
     public sealed class JetConnection : DbConnection

@@ -45,7 +45,7 @@ namespace YHVendition.Tests
         }
 
         [Fact]
-        public void SellableListHoldsRowsWithGoodsFoundByName()
+        public void SellableListHoldsRowsWithGoodsFoundByNameTheMoneyTotalAlsoSoldOutRows()
         {
             string name = Unique("奶瓶");
             int cmid = NewProduct(name);
@@ -55,6 +55,9 @@ namespace YHVendition.Tests
 
             DataTable left = WareHouseBLL.GetWareHouseToolsByName(name.Substring(0, 4));
             Assert.Equal(new[] { "P1" }, left.Select("materialid=" + cmid).Select(r => r["pc"].ToString()));
+            DataTable all = WareHouseBLL.GetWareHouseToolsByName(name, true);
+            Assert.Equal(new[] { "P1", "P2" }, all.Select("", "pc").Select(r => r["pc"].ToString()));
+            Assert.Equal(30, Number(all.Select("pc='P2'")[0]["inmoneys"]));
         }
 
         [Fact]

@@ -29,6 +29,21 @@ namespace YHVendition.Tests
         }
 
         [Fact]
+        public void FiguresTheViewsComputeKeepTheirDecimalsWhenTheFirstRowIsWhole()
+        {
+            string name = Unique("湿巾");
+            int cmid = NewProduct(name);
+            string whole = Buy(cmid, "P1", 10, 5, 50, DateTime.Now), owing = Buy(cmid, "P2", 3, 10.5m, 20, DateTime.Now);
+
+            DataTable lines = StockBLL.GetVStockInDetailBySmidLike("'" + whole + "','" + owing + "'");
+            Assert.Equal(0, Number(lines.Rows[0]["qmoney"]));
+            Assert.Equal(11.5m, Number(lines.Select("smid='" + owing + "'")[0]["qmoney"]));
+            DataTable rows = WareHouseDAL.GetWareHouseToolsByName(name);
+            Assert.Equal(50, Number(rows.Rows[0]["planoutmoneys"]));
+            Assert.Equal(31.5m, Number(rows.Select("pc='P2'")[0]["planoutmoneys"]));
+        }
+
+        [Fact]
         public void PurchaseReturnLowersWhatIsLeftToReturnAndRaisesReturnedOut()
         {
             int cmid = NewProduct(Unique("爽身粉"));

@@ -34,6 +34,21 @@ namespace YHVendition.Tests
         }
 
         [Fact]
+        public void SaleFromTheRowATransferMadeTakesItsStockAndMoney()
+        {
+            string name = Unique("尿不湿");
+            int cmid = NewProduct(name), from = NewDepot(Unique("一号库")), to = NewDepot(Unique("二号库"));
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now, from);
+            int wid = Convert.ToInt32(Stock(cmid, "P1")["id"]);
+            Assert.True(DepotAllocatedBLL.InsertAllocated(new DepotAllocated { DepotType = "调入调出", OutId = from, InId = to, InCount = 6, CmId = cmid, WareHouseId = wid, EmpId = 1, ChangeTime = DateTime.Now }, 5, from, wid, "个"));
+            Func<DataRow> moved = () => WareHouseBLL.GetWareHouseToolsByName(name).Select("depotid=" + to)[0];
+
+            Sell(moved(), 1, 10, 10, DateTime.Now);
+            Assert.Equal(5, Number(moved()["wquerys"]));
+            Assert.Equal(10, Number(moved()["inmoneys"]));
+        }
+
+        [Fact]
         public void InventoryCountAdjustsWhatTheRowHolds()
         {
             string name = Unique("睡袋");

@@ -56,7 +56,7 @@ namespace YHVenditionManages.YHFinance
 
         private void DataBind()
         {
-            DataView dv = WareHouseBLL.GetWareHouseToolsByName(txt_name.Text.Trim()).DefaultView;
+            DataView dv = WareHouseBLL.GetWareHouseToolsByName(txt_name.Text.Trim(), money).DefaultView;
             int depotid = Convert.ToInt32(cb_depot.SelectedValue);
             dv.RowFilter = depotid == 0 ? "" : "depotid = " + depotid;
             if (!money)
