@@ -35,9 +35,9 @@ namespace PellaTec
         /// <returns></returns>
         public static DataTable GetClientByID(string id)
         {
-            string sql = "select * from clientuser where [id] = " + id + " ";
+            string sql = "select * from clientuser where [id] = ? ";
             DataTable dt = new DataTable();
-            dt = db.GetTableOle(sql);
+            dt = db.GetTableOle(sql, id);
             return dt;
         }
         #endregion

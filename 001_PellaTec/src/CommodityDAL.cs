@@ -21,9 +21,11 @@ namespace PellaTec
         /// <returns></returns>
         public static DataTable GetCommodityBySertId(string sertids)
         {
-            string sql = "select * from commondity where [sertid] in ("+ sertids + ") ";
+            // 每个类别编号一个 ? 占位符
+            string[] ids = sertids.Split(',');
+            string sql = "select * from commondity where [sertid] in ("+ string.Join(",", ids.Select(x => "?")) + ") ";
             DataTable dt = new DataTable();
-            dt = db.GetTableOle(sql);
+            dt = db.GetTableOle(sql, ids);
             return dt;
         }
         #endregion
@@ -36,9 +38,9 @@ namespace PellaTec
         /// <returns></returns>
         public static bool GetCommonditionOfSertId(string sertid)
         {
-            string sql = "select * from commondity where [sertid]=" + sertid + " ";
+            string sql = "select * from commondity where [sertid]=? ";
             DataTable dt = new DataTable();
-            dt = db.GetTableOle(sql);
+            dt = db.GetTableOle(sql, sertid);
             bool shifou = false;
             if (dt.Rows.Count > 0)
             {
@@ -112,9 +114,9 @@ namespace PellaTec
         /// <returns></returns>
         public static DataTable GetCommondityById(string id)
         {
-            string sql  = "select * from commondity where [id]="+id+" ";
+            string sql  = "select * from commondity where [id]=? ";
             DataTable dt = new DataTable();
-            dt = db.GetTableOle(sql);
+            dt = db.GetTableOle(sql, id);
             return dt;
         }
         #endregion
@@ -127,8 +129,8 @@ namespace PellaTec
         /// <returns></returns>
         public static int DeleteComm(string id)
         {
-            string sql = "delete from commondity where [id]=" + id + " ";
-            int i = db.GetExecuteNonQueryOle(sql);
+            string sql = "delete from commondity where [id]=? ";
+            int i = db.GetExecuteNonQueryOle(sql, id);
             return i;
         }
         #endregion

@@ -45,6 +45,7 @@ namespace PellaTec
             bool b=true;
             try
             {
+                db.BeginTransaction();
                 // Stock updates depend on the transfer type. "调入调出" moves stock out and then in;
                 // any other unlisted type changes no stock and only records the transfer.
                 if (d.DepotType == "调入调出")
@@ -61,15 +62,17 @@ namespace PellaTec
                     AllocatedInWarehouse(d, stockprice, unit);
                 }
 
-                // If this insert fails after stock was already moved, the catch returns false, but
-                // the earlier stock changes stay, because nothing here groups the steps together.
+                // One transaction: if this insert fails after stock was moved, the catch undoes the
+                // stock changes too and returns false.
                 string sqlallocated = "insert into DepotAllocated([depottype],[inid],[outid],[changetime],[memo],[dname],[warehouseid],[empid],[cmid],[incount]) values('" + Escape(d.DepotType) + "'," +
                    d.InId + "," + d.OutId + ",'" + Escape(d.ChangeTime) + "','" + Escape(d.Memo) + "','" + Escape(d.DName) + "'," + d.WareHouseId + "," + d.EmpId + "," + d.CmId + "," + d.InCount + ")";
                 db.GetExecuteNonQueryOle(sqlallocated);
+                db.Commit();
                 b=true;
             }
             catch (Exception)
             {
+                db.Rollback();
                 b=false;
             }
             return b;

@@ -75,9 +75,8 @@ namespace PellaTec
         public static string GetPassWordByNumber(string number)
         { 
             string sql="select [password] from employee where [empnumber]='"+Escape(number)+"' ";
-            // If no account has this number, the scalar result may be null, and ToString on it
-            // then throws instead of returning an empty password.
-            return db.GetExecuteScalarOle(sql).ToString();
+            // No account with this number gives an empty password
+            return Convert.ToString(db.GetExecuteScalarOle(sql));
         }
         /// <summary>
         /// 确定用户权限

@@ -33,6 +33,7 @@ namespace PellaTec
             bool falg = true;
             try
             {
+                db.BeginTransaction();
                 #region 更新库存
                 string sql2 = "update t_warehouse set [inventoryquantity]=iif(isnull([inventoryquantity]),0,[inventoryquantity])+"+ti.Quantity+" where [id] = "+wareid+" ";
                 db.GetExecuteNonQueryOle(sql2);
@@ -43,10 +44,11 @@ namespace PellaTec
                      + SqlText(ti.OperateDate) + "'," + ti.OperateManid + "," + ti.MaterialId + "," + ti.Warehouseid + ")";
                 db.GetExecuteNonQueryOle(sql);
                 #endregion
+                db.Commit();
             }
             catch (Exception)
             {
-
+                db.Rollback();
                 falg = false;
             }
             return falg; 

@@ -255,6 +255,7 @@ namespace PellaTec
             bool retn = true;
             try
             {
+                db.BeginTransaction();
                 //添加销售订单表
                 string sql_insert_ordermain = "insert into ordermain([factprice],[dealprice],[sid],[clientid],[oddtype],[openoddtime],[openoddendtime],[sh],[empid],[memo]) values(" + om.FactPrice + "," + om.DealPrice + ",'" + SqlText(om.SId) + "'," + om.ClientId + ",'" + SqlText(om.OddType) + "','" + SqlText(om.OpenOddTime) + "','" + SqlText(om.OpenOddEndTime) + "'," + om.Sh + "," + om.EmpId + ",'" + SqlText(om.Memo) + "') ";
                 db.GetExecuteNonQueryOle(sql_insert_ordermain);
@@ -274,11 +275,12 @@ namespace PellaTec
                 {
                     GetOutOrderWare(list, eid);
                 }
-
+                db.Commit();
             }
             catch (Exception e)
             {
                 string se = e.ToString();
+                db.Rollback();
                 retn = false;
 
             }
@@ -488,35 +490,39 @@ namespace PellaTec
             bool retn = true;
             try
             {
-
+                // 主单、明细与库存一起改：明细没有改到（类型不明或编号不存在）时全部撤销
+                db.BeginTransaction();
                 string sqlUpdate_SumPrice = "update OrderMain set [dealprice] = iif(isnull([dealprice]),0,[dealprice])+" + money + " where [sid] = '" + SqlText(omid) + "'";
                 string sql2 = "";
                 string sql3 = "";
                 if (type == "订单销售" || type == "现金销售")
                 {
                     sql3 = "update OrderDetail set [allmoney] = iif(isnull([allmoney]),0,[allmoney])+" + money + ", [profit]=iif(isnull([profit]),0,[profit])+" + money + ",[memo] = iif(isnull([memo]),'',[memo])+'" + SqlText(mark) + "' where [id] = '" + SqlText(id) + "'";
-                    sql2 = "update t_warehouse set [inmoney] = iif(isnull([inmoney]),0,[inmoney])+" + money + " where [materialid]=" + cid + " and [stockprice] = " + stockprice + " and [pc] is not Null ";
+                    sql2 = "update t_warehouse set [inmoney] = iif(isnull([inmoney]),0,[inmoney])+" + money + " where [materialid]=" + cid + " and [stockprice] = " + stockprice + " and [id]=(select [warehouseid] from orderdetail where [id]=?) ";
                 }
                 else if (type == "订单退货" || type == "现金退货")
                 {
                     sql3 = "update OrderDetail set [allmoney] = iif(isnull([allmoney]),0,[allmoney])+" + money + ", [profit]=iif(isnull([profit]),0,[profit])-" + money + ",[memo] = iif(isnull([memo]),'',[memo])+'" + SqlText(mark) + "' where [id] = '" + SqlText(id) + "'";
-                    sql2 = "update t_warehouse set [backoutmoney] = iif(isnull([backoutmoney]),0,[backoutmoney])+" + money + " where [materialid]=" + cid + " and [stockprice]=" + stockprice + " and [pc] is not Null ";
+                    sql2 = "update t_warehouse set [backoutmoney] = iif(isnull([backoutmoney]),0,[backoutmoney])+" + money + " where [materialid]=" + cid + " and [stockprice]=" + stockprice + " and [id]=(select [warehouseid] from orderdetail where [id]=?) ";
                 }
                 db.GetExecuteNonQueryOle(sqlUpdate_SumPrice);
                 int i = db.GetExecuteNonQueryOle(sql3);
-                db.GetExecuteNonQueryOle(sql2);
+                // 库存金额记在这条明细出货（或退回）的那一行库存上
+                db.GetExecuteNonQueryOle(sql2, id);
                 if (i > 0)
                 {
-
+                    db.Commit();
                     retn = true;
                 }
                 else
                 {
+                    db.Rollback();
                     retn = false;
                 }
             }
             catch (Exception)
             {
+                db.Rollback();
                 retn = false;
             }
             return retn;

@@ -30,9 +30,9 @@ namespace PellaTec
         #region  根据ID查询Sert
         public static DataTable GetSertById(string id)
         {
-            string sql = "select * from sert where [id]=" + id + " ";
+            string sql = "select * from sert where [id]=? ";
             DataTable dt = new DataTable();
-            dt = db.GetTableOle(sql);
+            dt = db.GetTableOle(sql, id);
             return dt;
         }
         #endregion
@@ -40,8 +40,8 @@ namespace PellaTec
         #region  根据ID修改Sert,Bank名称
         public static int UpdateSert(string name, string id)
         {
-            string sql = "update sert set [name]='"+SqlText(name)+"' where [id]="+id+" ";
-            int i = db.GetExecuteNonQueryOle(sql);
+            string sql = "update sert set [name]='"+SqlText(name)+"' where [id]=? ";
+            int i = db.GetExecuteNonQueryOle(sql, id);
             return i;
         }
         #endregion
@@ -49,8 +49,8 @@ namespace PellaTec
         #region  插入Sert,Bank数据
         public static int InsertSert(string name,string fid)
         {
-            string sql = "insert into sert([name],[fatherid]) values('"+SqlText(name)+"',"+fid+")";
-            int i = db.GetExecuteNonQueryOle(sql);
+            string sql = "insert into sert([name],[fatherid]) values('"+SqlText(name)+"',?)";
+            int i = db.GetExecuteNonQueryOle(sql, fid);
             return i;
         }
         #endregion
@@ -58,8 +58,8 @@ namespace PellaTec
         #region  删除Sert,Bank数据
         public static int DeleteSert(string sertid)
         {
-            string sql = "delete from sert where [id]=" + sertid + " ";
-            int i = db.GetExecuteNonQueryOle(sql);
+            string sql = "delete from sert where [id]=? ";
+            int i = db.GetExecuteNonQueryOle(sql, sertid);
             return i;
         }
         #endregion

@@ -103,6 +103,7 @@ namespace PellaTec
             bool flag = true;
             try
             {
+                db.BeginTransaction();
                 #region 主表插入数据
                 string sql = "insert into stockmain([sid],[openoddtime],[factprice],[dealprice],[empid],[oddtype],[memo]) " +
                     "values('" + SqlText(stockMain.Sid) + "','" + SqlText(stockMain.OpenOddTime) + "'," + stockMain.FactPrice + "," + stockMain.DealPrice + "," + stockMain.EmpId +
@@ -135,12 +136,12 @@ namespace PellaTec
                     GetOutStockWare(list, eid);
                 }   
                 #endregion
-
+                db.Commit();
                  flag = true;
             }
             catch (Exception)
             {
-
+                db.Rollback();
                 flag = false;
             }
             return flag;
@@ -273,9 +274,9 @@ namespace PellaTec
         public static string GetVStockInDetailByStockUserId(string stockuserid)
         {
             string smids = "";
-            string sql = "select * from v_stockindetail where [stockuserid]="+stockuserid+" ";
+            string sql = "select * from v_stockindetail where [stockuserid]=? ";
             DataTable dt = new DataTable();
-            dt = db.GetTableOle(sql);
+            dt = db.GetTableOle(sql, stockuserid);
             if (dt.Rows.Count > 0)
             {
                 foreach (DataRow dr in dt.Rows)
@@ -362,32 +363,39 @@ namespace PellaTec
             bool sf = true;
             try
             {
+                // 主单、明细与库存一起改：明细没有改到（类型不明或编号不存在）时全部撤销
+                db.BeginTransaction();
                 string sql = "update StockMain set [dealprice] = iif(isnull([dealprice]),0,[dealprice])+" + money + " where [sid] = '" + SqlText(smid) + "' ";
                 string sql2 = "update StockDetail set [allMoney] = iif(isnull([allMoney]),0,[allMoney])+" + money + ",[memo]=iif(isnull([memo]),0,[memo])+'" + SqlText(mark) + "' where [id]='" + SqlText(id) + "' ";
                 string sql3 = "";
+                // 只改这条明细入库的那一行库存：同一商品同一批次可在几个仓库、几种单位下各有一行
+                string sameRow = "and [depotid]=(select [depotid] from stockdetail where [id]=?) and [unit]=(select [unit] from stockdetail where [id]=?)";
                 if (type == "采购进货")
                 {
-                    sql3 = "update t_warehouse set [outmoney] = iif(isnull([outmoney]),0,[outmoney])+" + money + " where [materialid]=" + cid + " and [pc] = '" + SqlText(pc) + "' ";
+                    sql3 = "update t_warehouse set [outmoney] = iif(isnull([outmoney]),0,[outmoney])+" + money + " where [materialid]=" + cid + " and [pc] = '" + SqlText(pc) + "' " + sameRow;
                 }
                 else if (type == "采购退货")
                 {
-                    sql3 = "update t_warehouse set [backinmoney] = iif(isnull([backinmoney]),0,[backinmoney])+" + money + " where [materialid]=" + cid + " and [pc] = '" + SqlText(pc) + "' ";
+                    sql3 = "update t_warehouse set [backinmoney] = iif(isnull([backinmoney]),0,[backinmoney])+" + money + " where [materialid]=" + cid + " and [pc] = '" + SqlText(pc) + "' " + sameRow;
                 }
 
                 db.GetExecuteNonQueryOle(sql);
                 int i = db.GetExecuteNonQueryOle(sql2);
-                db.GetExecuteNonQueryOle(sql3);
+                db.GetExecuteNonQueryOle(sql3, id, id);
                 if (i > 0)
                 {
+                    db.Commit();
                     sf = true;
                 }
                 else
                 {
+                    db.Rollback();
                     sf = false;
                 }
             }
             catch (Exception)
             {
+                db.Rollback();
                 sf = false;  
             }
             return sf;

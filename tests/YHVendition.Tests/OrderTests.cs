@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Xunit;
 using YHVenditionBLL;
+using YHVenditionModel;
 
 namespace YHVendition.Tests
 {
@@ -23,6 +25,12 @@ namespace YHVendition.Tests
             Assert.Equal(30, Number(stock["planinmoney"]));
             Assert.Equal(30, Number(stock["inmoney"]));
             Assert.Equal(7, Number(WareHouseBLL.GetWareHouseToolsByName(name).Rows[0]["wquerys"]));
+
+            // 一条明细存不进时整张单都不存
+            string bad = Unique("xs");
+            OrderDetail twice = new OrderDetail { Id = bad + "-1", Omid = bad, CmId = cmid, SCount = 1, WareHouseId = Convert.ToInt32(stock["id"]), Pc = "P1", Unit = "个" };
+            Assert.False(OrderBLL.InsertOrderAndDetail(new OrderMain { SId = bad, OddType = "现金销售" }, new List<OrderDetail> { twice, twice }, "xs", 1));
+            Assert.True(OrderBLL.IsOrderSidOne(bad));
         }
 
         [Fact]
@@ -65,6 +73,7 @@ namespace YHVendition.Tests
         {
             int cmid = NewProduct(Unique("尿布"));
             Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
+            Buy(cmid, "P2", 10, 5, 50, DateTime.Now);
             string sale = Sell(Stock(cmid, "P1"), 2, 10, 15, DateTime.Now), paidLater = sale + "-1";
             string writtenOff = Sell(Stock(cmid, "P1"), 2, 10, 12, DateTime.Now) + "-1";
             Func<string, bool> unpaid = id => OrderBLL.GetVOrderDataDetail(DateTime.Now, DateTime.Now, 0).Select("id='" + id + "'").Length == 1;
@@ -76,6 +85,12 @@ namespace YHVendition.Tests
             DataRow line = OrderBLL.GetOrderDataDetailByOmid(sale).Rows[0];
             Assert.Equal(20, Number(line["allmoney"]));
             Assert.Equal("补齐", line["memo"].ToString());
+            // 补额只记在售出的那一行库存上，同价的另一批次不变
+            Assert.Equal(32, Number(Stock(cmid, "P1")["inmoney"]));
+            Assert.Equal(0, Number(Stock(cmid, "P2")["inmoney"]));
+            // 明细编号不存在：什么也不改，主单金额也不变
+            Assert.False(OrderBLL.UpdateOrderDetailMoney(sale + "-9", 5, "", sale, cmid, "现金销售", 5));
+            Assert.Equal(20, Number(OrderBLL.GetOrderMainByTimeAndType(DateTime.Today, DateTime.Now, "现金销售").Select("sid='" + sale + "'")[0]["dealprice"]));
 
             Assert.Equal(1, OrderBLL.RetcationOrderDetail(writtenOff));
             Assert.False(unpaid(writtenOff));

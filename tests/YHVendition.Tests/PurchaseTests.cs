@@ -18,6 +18,11 @@ namespace YHVendition.Tests
             Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
             Buy(cmid, "P1", 4, 5, 15, DateTime.Now);
             Buy(cmid, "P2", 1, 6, 6, DateTime.Now);
+            // 一条明细存不进时整张单都不存
+            string sid = Unique("jh");
+            StockDetail twice = new StockDetail { Id = sid + "-1", SmId = sid, CmId = cmid, SCount = 1, DepotId = 1, Pc = "P1", Unit = "个" };
+            Assert.False(StockBLL.InStockAndDetail(new StockMain { Sid = sid, OddType = "采购进货" }, new List<StockDetail> { twice, twice }, "jh", 1));
+            Assert.True(StockBLL.IsStockSidOne(sid));
 
             DataTable rows = WareHouseDAL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", 1, "个");
             Assert.Single(rows.Rows);
@@ -67,6 +72,8 @@ namespace YHVendition.Tests
             int cmid = NewProduct(Unique("围兜"));
             string paidLater = Buy(cmid, "P1", 10, 5, 30, DateTime.Now);
             string writtenOff = Buy(cmid, "P2", 10, 5, 40, DateTime.Now);
+            int depot2 = NewDepot(Unique("二号库"));
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now, depot2);
             Func<string, bool> unpaid = smid => StockBLL.GetStockInDetailMoney(DateTime.Now, DateTime.Now, 0).Select("smid='" + smid + "'").Length == 1;
             Assert.True(unpaid(paidLater) && unpaid(writtenOff));
             Assert.Equal(2, StockBLL.GetStockInDetailOfMoney().Select("smid in ('" + paidLater + "','" + writtenOff + "')").Length);
@@ -74,6 +81,11 @@ namespace YHVendition.Tests
             Assert.True(StockBLL.UpdateStockDetail(paidLater + "-1", 20, "补齐", paidLater, cmid, "采购进货", "P1"));
             Assert.False(unpaid(paidLater));
             Assert.Equal(50, Number(Stock(cmid, "P1")["outmoney"]));
+            // 同一批次在别的仓库的那一行不变
+            Assert.Equal(50, Number(WareHouseDAL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", depot2, "个").Rows[0]["outmoney"]));
+            // 明细编号不存在：什么也不改，主单实付也不变
+            Assert.False(StockBLL.UpdateStockDetail(paidLater + "-9", 20, "", paidLater, cmid, "采购进货", "P1"));
+            Assert.Equal(50, Number(StockDAL.GetVStockIn(DateTime.MinValue, DateTime.MaxValue).Select("sid='" + paidLater + "'")[0]["dealprice"]));
 
             Assert.Equal(1, StockBLL.RetcationStockDetail(writtenOff + "-1"));
             Assert.False(unpaid(writtenOff));

@@ -63,6 +63,9 @@ namespace YHVendition.Tests
             Assert.Equal(id, InventoryBLL.GetmaxInventory());
             Assert.Equal(-2, Number(Stock(cmid, "P1")["inventoryquantity"]));
             Assert.Equal(8, Number(WareHouseBLL.GetWareHouseToolsByName(name).Rows[0]["wquerys"]));
+            // 同一编号再存一次：存不进，库存也不变
+            Assert.False(InventoryBLL.InsertInventory(ti, 5, 1, wid));
+            Assert.Equal(-2, Number(Stock(cmid, "P1")["inventoryquantity"]));
         }
 
         [Fact]
@@ -70,15 +73,18 @@ namespace YHVendition.Tests
         {
             int cmid = NewProduct(Unique("纸巾"));
             Buy(cmid, "P1", 10, 5, 50, DateTime.Now);
-            int wid = Convert.ToInt32(Stock(cmid, "P1")["id"]);
-            Func<bool> split = () => SplitBindBLL.InsertSplitBind(new SplitBind { YMaterialid = cmid, YCount = 2, YUnit = "个", MUnit = "片", MCount = 20, SplitBindTime = DateTime.Now, SplitBindType = "拆分" }, wid, "P1", 1, 5);
+            Buy(cmid, "P2", 10, 5, 50, DateTime.Now);
+            Func<string, bool> split = pc => SplitBindBLL.InsertSplitBind(new SplitBind { YMaterialid = cmid, YCount = 2, YUnit = "个", MUnit = "片", MCount = 20, SplitBindTime = DateTime.Now, SplitBindType = "拆分" }, Convert.ToInt32(Stock(cmid, pc)["id"]), pc, 1, 5);
+            Func<string, DataTable> pieces = pc => WareHouseDAL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), pc, 1, "片");
 
-            Assert.True(split());
-            Assert.True(split());
+            Assert.True(split("P1"));
+            Assert.True(split("P2"));
+            Assert.True(split("P1"));
             Assert.Equal(6, Number(Stock(cmid, "P1")["inquery"]));
-            DataTable pieces = WareHouseDAL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", 1, "片");
-            Assert.Single(pieces.Rows);
-            Assert.Equal(40, Number(pieces.Rows[0]["inquery"]));
+            Assert.Single(pieces("P1").Rows);
+            Assert.Equal(40, Number(pieces("P1").Rows[0]["inquery"]));
+            // 同价同单位的另一批次只加它自己拆出的
+            Assert.Equal(20, Number(pieces("P2").Rows[0]["inquery"]));
         }
 
         [Fact]

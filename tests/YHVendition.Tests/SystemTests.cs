@@ -13,6 +13,7 @@ namespace YHVendition.Tests
             // 修改密码窗体的顺序：帐号存在、原密码相符，才改密码
             Assert.False(EmployeeBLL.GetEmployeeByNumber("sys_nobody"));
             Assert.True(EmployeeBLL.GetEmployeeByNumber("admin"));
+            Assert.Equal("", EmployeeBLL.GetPassWordByNumber("sys_nobody"));
             Assert.NotEqual("wrong", EmployeeBLL.GetPassWordByNumber("admin"));
             Assert.True(EmployeeBLL.UpdatePwdByNumber("admin", "admin2"));
             Assert.Equal("admin2", EmployeeBLL.GetPassWordByNumber("admin"));
