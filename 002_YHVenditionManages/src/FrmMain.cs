@@ -294,8 +294,11 @@ namespace YHVenditionManages
             System.Windows.Forms.Label btn = sender as System.Windows.Forms.Label;
             if (btn != null)
             {
-                //清空主界面
+                //清空主界面，并释放换下的用户控件
+                Control[] old = new Control[this.panel4.Controls.Count];
+                this.panel4.Controls.CopyTo(old, 0);
                 this.panel4.Controls.Clear();
+                foreach (Control c in old) c.Dispose();
                 // Centres a 640x559 screen inside pnmain. With pnmain at 692x560 the location is
                 // (26, 0). If pnmain is smaller than 640 wide, the x value goes negative and the
                 // left edge is cut off.
@@ -396,6 +399,7 @@ namespace YHVenditionManages
                             fmcommodity.StartPosition = FormStartPosition.Manual;
                             fmcommodity.Location = new Point(225, 180);
                             fmcommodity.ShowDialog();
+                            fmcommodity.Dispose();
                         }
                         else
                         {
@@ -415,6 +419,7 @@ namespace YHVenditionManages
                             fmprofit.StartPosition = FormStartPosition.Manual;
                             fmprofit.Location = new Point(225, 180);
                             fmprofit.ShowDialog();
+                            fmprofit.Dispose();
                         }
                         else
                         {
@@ -489,6 +494,7 @@ namespace YHVenditionManages
             fmwtotal.StartPosition = FormStartPosition.Manual;
             fmwtotal.Location = new Point(225, 180);
             fmwtotal.ShowDialog();
+            fmwtotal.Dispose();
         }
 
         /// <summary>
@@ -502,6 +508,7 @@ namespace YHVenditionManages
             fmwarning.StartPosition = FormStartPosition.Manual;
             fmwarning.Location = new Point(225, 180);
             fmwarning.ShowDialog();
+            fmwarning.Dispose();
         }
 
         /// <summary>
@@ -521,6 +528,7 @@ namespace YHVenditionManages
                     fmordermoney.StartPosition = FormStartPosition.Manual;
                     fmordermoney.Location = new Point(225, 180);
                     fmordermoney.ShowDialog();
+                    fmordermoney.Dispose();
                 }
                 else
                 {
@@ -552,6 +560,7 @@ namespace YHVenditionManages
                     fmstocktotal.StartPosition = FormStartPosition.Manual;
                     fmstocktotal.Location = new Point(225, 180);
                     fmstocktotal.ShowDialog();
+                    fmstocktotal.Dispose();
                 }
                 else
                 {
@@ -593,6 +602,7 @@ namespace YHVenditionManages
             YHVenditionManages.YHSystem.ShopControl shopLogin = new YHVenditionManages.YHSystem.ShopControl();
             shopLogin.StartPosition = FormStartPosition.CenterScreen;           
             shopLogin.ShowDialog();
+            shopLogin.Dispose();
         }
     }
 }

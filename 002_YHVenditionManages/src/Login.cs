@@ -29,7 +29,7 @@ namespace YHVenditionManages
                 this.cb_user.Focus();
                 return;
             }
-            if (this.tb_pass.Text == "")
+            if (this.tb_pass.Text.Trim() == "")
             {
                 MessageBox.Show("您的密码不能为空！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.tb_pass.Focus();
@@ -37,9 +37,8 @@ namespace YHVenditionManages
             }
             //判断用户名和密码是否正确
             DataTable dt = new DataTable();
-            // The user text is passed untrimmed and the password trimmed, the reverse of the empty
-            // checks above, so a password of only spaces passes the check and is sent as empty.
-            dt = EmployeeBLL.GetEmployeeByNameAndPwd(this.cb_user.Text, tb_pass.Text.Trim());
+            // Both are sent trimmed, as the empty checks above read them.
+            dt = EmployeeBLL.GetEmployeeByNameAndPwd(this.cb_user.Text.Trim(), tb_pass.Text.Trim());
             if (dt.Rows.Count > 0)
             {
                 //判断功能

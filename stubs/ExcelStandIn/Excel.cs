@@ -16,6 +16,10 @@ namespace Microsoft.Office.Interop.Excel
     public class Application
     {
         public Workbooks Workbooks { get; } = new Workbooks();
+
+        public void Quit()
+        {
+        }
     }
 
     public class Workbooks
@@ -35,6 +39,10 @@ namespace Microsoft.Office.Interop.Excel
         public void SaveCopyAs(object filename)
         {
             sheet.Save((string)filename);
+        }
+
+        public void Close(object saveChanges)
+        {
         }
     }
 

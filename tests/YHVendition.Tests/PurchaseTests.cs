@@ -72,8 +72,7 @@ namespace YHVendition.Tests
             int cmid = NewProduct(Unique("围兜"));
             string paidLater = Buy(cmid, "P1", 10, 5, 30, DateTime.Now);
             string writtenOff = Buy(cmid, "P2", 10, 5, 40, DateTime.Now);
-            int depot2 = NewDepot(Unique("二号库"));
-            Buy(cmid, "P1", 10, 5, 50, DateTime.Now, depot2);
+            Buy(cmid, "P1", 10, 5, 50, DateTime.Now, 2);
             Func<string, bool> unpaid = smid => StockBLL.GetStockInDetailMoney(DateTime.Now, DateTime.Now, 0).Select("smid='" + smid + "'").Length == 1;
             Assert.True(unpaid(paidLater) && unpaid(writtenOff));
             Assert.Equal(2, StockBLL.GetStockInDetailOfMoney().Select("smid in ('" + paidLater + "','" + writtenOff + "')").Length);
@@ -81,8 +80,8 @@ namespace YHVendition.Tests
             Assert.True(StockBLL.UpdateStockDetail(paidLater + "-1", 20, "补齐", paidLater, cmid, "采购进货", "P1"));
             Assert.False(unpaid(paidLater));
             Assert.Equal(50, Number(Stock(cmid, "P1")["outmoney"]));
-            // 同一批次在别的仓库的那一行不变
-            Assert.Equal(50, Number(WareHouseDAL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", depot2, "个").Rows[0]["outmoney"]));
+            // 同一批次在 2 号仓库的那一行不变
+            Assert.Equal(50, Number(WareHouseDAL.SelectWareHouseByMaterialidAndUnitAndPcAndDepotid(cmid.ToString(), "P1", 2, "个").Rows[0]["outmoney"]));
             // 明细编号不存在：什么也不改，主单实付也不变
             Assert.False(StockBLL.UpdateStockDetail(paidLater + "-9", 20, "", paidLater, cmid, "采购进货", "P1"));
             Assert.Equal(50, Number(StockDAL.GetVStockIn(DateTime.MinValue, DateTime.MaxValue).Select("sid='" + paidLater + "'")[0]["dealprice"]));

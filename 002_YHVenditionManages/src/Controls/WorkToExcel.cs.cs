@@ -18,11 +18,13 @@ namespace YHVenditionManages.Controls
         /// <param name="fname">导出标题</param>
         public void DataGrieViewToExcel(DataGridView dgv, string filename, string fname)
         {
+            Excel.Application xlApp = null;
+            Excel.Workbook xlBook = null;
             try
             {
                 // Creating the Application starts Excel; without it installed, the constructor
                 // throws rather than returning null.
-                Excel.Application xlApp = new Excel.Application();
+                xlApp = new Excel.Application();
                 if (xlApp == null)
                 {
                     throw new Exception("系统中没有EXCEL,请先安装！！");
@@ -30,7 +32,7 @@ namespace YHVenditionManages.Controls
                 // An empty filename skips the whole export with no message.
                 if (filename != string.Empty)
                 {
-                    Excel.Workbook xlBook = xlApp.Workbooks.Add(true);
+                    xlBook = xlApp.Workbooks.Add(true);
                     Excel.Worksheet xlSheet = (Excel.Worksheet)xlBook.Worksheets[1];
                     //设置打印网格线
                     xlSheet.PageSetup.PrintGridlines = true;
@@ -60,14 +62,20 @@ namespace YHVenditionManages.Controls
                             xlSheet.Cells[j + 3, i + 1] = dgv[i, j].Value.ToString();
                         }
                     }
-                    // SaveCopyAs writes the file while the workbook stays open in the running
-                    // Excel instance.
+                    // SaveCopyAs writes the file; the workbook itself is closed unsaved below.
                     xlBook.SaveCopyAs(filename);
                     MessageBox.Show("数据导出成功！");
                 }
             }
             catch (Exception ex1)
             {
+                MessageBox.Show("数据导出失败！" + ex1.Message);
+            }
+            finally
+            {
+                //关闭工作簿（不保存）并退出 EXCEL
+                if (xlBook != null) xlBook.Close(false);
+                if (xlApp != null) xlApp.Quit();
             }
         }
     }

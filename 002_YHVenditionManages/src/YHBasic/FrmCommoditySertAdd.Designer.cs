@@ -76,6 +76,7 @@ namespace YHVenditionManages.YHBasic
             this.tv_sert.Name = "tv_sert";
             this.tv_sert.Size = new System.Drawing.Size(349, 384);
             this.tv_sert.TabIndex = 0;
+            this.tv_sert.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tv_sert_MouseDown);
             // 
             // contextMenuStrip1
             // 

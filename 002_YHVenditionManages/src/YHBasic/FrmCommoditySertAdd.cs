@@ -186,6 +186,18 @@ namespace YHVenditionManages.YHBasic
             return Nums;
         }
 
+        /// <summary>
+        /// 右键点到的类别先选中，菜单的增删改都对它操作
+        /// </summary>
+        private void tv_sert_MouseDown(object sender, MouseEventArgs e)
+        {
+            TreeNode node = tv_sert.GetNodeAt(e.X, e.Y);
+            if (e.Button == MouseButtons.Right && node != null)
+            {
+                tv_sert.SelectedNode = node;
+            }
+        }
+
         private void lblclose_Click(object sender, EventArgs e)
         {
             this.Close();

@@ -42,6 +42,7 @@ namespace YHVenditionManages.YHFinance
                             // coordinates, so every screen opens at the same fixed spot.
                             fwt.Location = new System.Drawing.Point(225, 180);
                             fwt.ShowDialog();
+                            fwt.Dispose();
                         }
                         else
                             MessageBox.Show("您没有库存总计权限，请联系管理员添加权限！");
@@ -53,6 +54,7 @@ namespace YHVenditionManages.YHFinance
                             fwmt.StartPosition = FormStartPosition.Manual;
                             fwmt.Location = new System.Drawing.Point(225, 180);
                             fwmt.ShowDialog();
+                            fwmt.Dispose();
                         }
                         else
                             MessageBox.Show("您没有库存总计权限，请联系管理员添加权限！");
@@ -64,6 +66,7 @@ namespace YHVenditionManages.YHFinance
                             fwt.StartPosition = FormStartPosition.Manual;
                             fwt.Location = new System.Drawing.Point(225, 180);
                             fwt.ShowDialog();
+                            fwt.Dispose();
                         }
                         else
                             MessageBox.Show("您没有财务管理权限，请联系管理员添加权限！");
@@ -75,6 +78,7 @@ namespace YHVenditionManages.YHFinance
                             fsb.StartPosition = FormStartPosition.Manual;
                             fsb.Location = new System.Drawing.Point(225, 180);
                             fsb.ShowDialog();
+                            fsb.Dispose();
                         }
                         else
                             MessageBox.Show("您没有拆分捆绑权限，请联系管理员添加权限！");
@@ -86,6 +90,7 @@ namespace YHVenditionManages.YHFinance
                             fsb.StartPosition = FormStartPosition.Manual;
                             fsb.Location = new System.Drawing.Point(225, 180);
                             fsb.ShowDialog();
+                            fsb.Dispose();
                         }
                         else
                             MessageBox.Show("您没有销售账目权限，请联系管理员添加权限！");

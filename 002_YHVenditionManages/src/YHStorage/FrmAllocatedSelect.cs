@@ -88,6 +88,7 @@ namespace YHVenditionManages.YHStorage
             allocated.StartPosition = FormStartPosition.Manual;
             allocated.Location = new Point(0xe1, 180);
             allocated.ShowDialog();
+            allocated.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -118,7 +118,7 @@ namespace YHVenditionManages.YHSystem
 
         private void lvPopedom_Click(object sender, EventArgs e)
         {
-            if (lvPopedom.SelectedItems[0].SubItems[0].Text.ToString() != "")
+            if (lvPopedom.SelectedItems.Count > 0 && lvPopedom.SelectedItems[0].SubItems[0].Text.ToString() != "")
             {
                 roleid = int.Parse(lvPopedom.SelectedItems[0].SubItems[0].Text.ToString());
                 Role(roleid);
@@ -130,6 +130,11 @@ namespace YHVenditionManages.YHSystem
         private void UserLimtSave()
         {
             // roleid stays 0 until a role is clicked in the list.
+            if (roleid == 0 || lvPopedom.SelectedItems.Count == 0)
+            {
+                MessageBox.Show("请先选择角色！");
+                return;
+            }
             if (roleid == 1)
             {
                 MessageBox.Show("超级用户默认可以使用所有功能，不能修改！");
@@ -206,12 +211,12 @@ namespace YHVenditionManages.YHSystem
                 if (MessageBox.Show("是否删除【" + rname + "】角色？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
 
-                    // The role's permission row is removed before the role itself. The list is
-                    // rebuilt only when the role delete reports affected rows.
-                    EmployeeBLL.DeleteUserLimt(rid);
+                    // The role is removed first; its permission row goes only when the role delete
+                    // reports affected rows, and so does the rebuild of the list.
                     int i = EmployeeBLL.DeleteEmployeeRoleById(rid);
                     if (i > 0)
                     {
+                        EmployeeBLL.DeleteUserLimt(rid);
                         MessageBox.Show("角色【" + rname + "】删除成功！");
                         lvPopedom.Clear();
                         ComboboxBind();

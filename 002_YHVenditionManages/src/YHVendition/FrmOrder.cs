@@ -115,6 +115,7 @@ namespace YHVenditionManages.YHVendition
         void frm_SetClientUserEvent(string username, int userid)
         {
             txtDealer.Text = username;
+            txtValue = username;
             clientid = userid;
         }
 
@@ -265,16 +266,21 @@ namespace YHVenditionManages.YHVendition
         {
             if (dgdetail.SelectedRows.Count > 0)
             {
-                for (int i = 0; i < order.Count; i++)
+                // A row is matched on product id (cell 0), batch (cell 2) and unit (cell 3),
+                // following the designer column order Column2, Column3, Column1, Column4. They are
+                // read once: after a removal the grid's cells show the shifted list.
+                DataGridViewRow row = this.dgdetail.SelectedRows[0];
+                string cmid = row.Cells[0].Value.ToString(), pc = row.Cells[2].Value.ToString(), unit = row.Cells[3].Value.ToString();
+                // Backwards, so removing a line does not skip the one after it
+                for (int i = order.Count - 1; i >= 0; i--)
                 {
-                    // A row is matched on product id (cell 0), batch (cell 2) and unit (cell 3),
-                    // following the designer column order Column2, Column3, Column1, Column4.
-                    if (order[i].CmId == int.Parse(this.dgdetail.SelectedRows[0].Cells[0].Value.ToString()) && order[i].Unit == dgdetail.SelectedRows[0].Cells[3].Value.ToString() && order[i].Pc == dgdetail.SelectedRows[0].Cells[2].Value.ToString())
+                    if (order[i].CmId == int.Parse(cmid) && order[i].Unit == unit && order[i].Pc == pc)
                     {
                         order.Remove(order[i]);
                     }
                 }
-                Dgv1Bind();
+                // Rebinds and sums the totals again
+                frm_SetOrderEvnet(order);
             }
         }
 

@@ -92,6 +92,7 @@ namespace YHVenditionManages.YHVendition
                         // screen.
                         fo.Location = new Point(225, 180);
                         fo.ShowDialog();
+                        fo.Dispose();
                     }
                     else
                     {
@@ -106,6 +107,7 @@ namespace YHVenditionManages.YHVendition
                         frm.StartPosition = FormStartPosition.Manual;
                         frm.Location = new Point(225, 180);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {
@@ -120,6 +122,7 @@ namespace YHVenditionManages.YHVendition
                         frm.StartPosition = FormStartPosition.Manual;
                         frm.Location = new Point(225, 180);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {
@@ -136,6 +139,7 @@ namespace YHVenditionManages.YHVendition
                         frm.StartPosition = FormStartPosition.Manual;
                         frm.Location = new Point(225, 180);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {
@@ -150,6 +154,7 @@ namespace YHVenditionManages.YHVendition
                         frm.StartPosition = FormStartPosition.Manual;
                         frm.Location = new Point(225, 180);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {
