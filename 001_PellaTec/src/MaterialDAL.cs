@@ -33,13 +33,16 @@ namespace PellaTec
             bool flag = true;
             try
             {
+                db.BeginTransaction();
                 string sql = "insert into materialloss([lossquery],[operatedate],[operateman],[mark],[losstype],[storeid],[storeaddress],[materialid],[warehouseid]) values(?,?,?,?,?,?,?,?,?)";
                 db.GetExecuteNonQueryOle(sql, ml.LossQuery, ml.OperateDate, ml.OperateMan, ml.Mark, ml.LossType, ml.StoreId, ml.StoreAddress, ml.MaterialId, ml.WareHouseId);
                 string sql2 = "update t_warehouse set [lossquery]=iif(isnull([lossquery]),0,[lossquery])+? where [id]=?";
                 db.GetExecuteNonQueryOle(sql2, ml.LossQuery, ml.WareHouseId);
+                db.Commit();
             }
             catch (Exception)
             {
+                db.Rollback();
                 flag = false;
             }
             return flag;
