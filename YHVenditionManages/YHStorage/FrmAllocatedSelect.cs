@@ -43,7 +43,7 @@ namespace YHVenditionManages.YHStorage
             this.InitializeComponent();
             // Sets the start to the first of the current month: subtracting (Day - 1) days from
             // today, so on the 17th it goes back 16 days.
-            this.dtp_begin.Value = DateTime.Now.Date.AddDays((double) (1 - DateTime.Now.Day));
+            this.dtp_begin.Value = DateTime.Now.Date.AddDays(1 - DateTime.Now.Day);
             this.DataBind();
         }
 
@@ -70,7 +70,7 @@ namespace YHVenditionManages.YHStorage
             // The end date gets one day added so the whole of the chosen end day is included; a
             // bound of midnight on the end date would otherwise drop that day's transfers. The
             // warehouse filter passes the combo text as is, including the literal "全部" entry.
-            this.bindingSource1.DataSource = DepotAllocatedBLL.GetAllocatedEntity(this.dtp_begin.Value.Date, this.dtp_end.Value.Date.AddDays(1.0), this.cb_depot.Text);
+            this.bindingSource1.DataSource = DepotAllocatedBLL.GetAllocatedEntity(this.dtp_begin.Value.Date, this.dtp_end.Value.Date.AddDays(1), this.cb_depot.Text);
             // Mono's grid maps its columns only when bound to a source that holds rows
             this.dgAllocated.DataSource = null;
             this.dgAllocated.DataSource = this.bindingSource1;
@@ -86,7 +86,7 @@ namespace YHVenditionManages.YHStorage
         {
             FrmAllocated allocated = new FrmAllocated();
             allocated.StartPosition = FormStartPosition.Manual;
-            allocated.Location = new Point(0xe1, 180);
+            allocated.Location = new Point(225, 180);
             allocated.ShowDialog();
             allocated.Dispose();
         }
@@ -131,58 +131,58 @@ namespace YHVenditionManages.YHStorage
             this.bindingSource1 = new BindingSource(this.components);
             ((ISupportInitialize) this.dgAllocated).BeginInit();
             ((ISupportInitialize) this.bindingSource1).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.label4.AutoSize = true;
             this.label4.BackColor = Color.Transparent;
-            this.label4.Font = new Font("黑体", 14f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.label4.Location = new Point(0x147, 0x23);
+            this.label4.Font = new Font("黑体", 14f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.label4.Location = new Point(327, 35);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(0x7b, 0x13);
-            this.label4.TabIndex = 0x21;
+            this.label4.Size = new Size(123, 19);
+            this.label4.TabIndex = 33;
             this.label4.Text = "库存调拨查询";
             this.label3.AutoSize = true;
             this.label3.BackColor = Color.Transparent;
-            this.label3.Location = new Point(0x17b, 0x53);
+            this.label3.Location = new Point(379, 83);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0x23, 12);
-            this.label3.TabIndex = 0x20;
+            this.label3.Size = new Size(35, 12);
+            this.label3.TabIndex = 32;
             this.label3.Text = "仓库:";
             this.cb_depot.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cb_depot.FormattingEnabled = true;
-            this.cb_depot.Location = new Point(0x1a1, 0x4e);
+            this.cb_depot.Location = new Point(417, 78);
             this.cb_depot.Name = "cb_depot";
-            this.cb_depot.Size = new Size(0x79, 20);
-            this.cb_depot.TabIndex = 0x1f;
+            this.cb_depot.Size = new Size(121, 20);
+            this.cb_depot.TabIndex = 31;
             this.label2.AutoSize = true;
             this.label2.BackColor = Color.Transparent;
-            this.label2.Location = new Point(0xc6, 0x53);
+            this.label2.Location = new Point(198, 83);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x3b, 12);
+            this.label2.Size = new Size(59, 12);
             this.label2.TabIndex = 30;
             this.label2.Text = "截止时间:";
             this.label1.AutoSize = true;
             this.label1.BackColor = Color.Transparent;
-            this.label1.Location = new Point(0x12, 0x52);
+            this.label1.Location = new Point(18, 82);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x3b, 12);
-            this.label1.TabIndex = 0x1d;
+            this.label1.Size = new Size(59, 12);
+            this.label1.TabIndex = 29;
             this.label1.Text = "开始时间:";
-            this.dtp_end.Location = new Point(0x105, 0x4e);
+            this.dtp_end.Location = new Point(261, 78);
             this.dtp_end.Name = "dtp_end";
-            this.dtp_end.Size = new Size(0x73, 0x15);
-            this.dtp_end.TabIndex = 0x1c;
-            this.dtp_begin.Location = new Point(80, 0x4e);
+            this.dtp_end.Size = new Size(115, 21);
+            this.dtp_end.TabIndex = 28;
+            this.dtp_begin.Location = new Point(80, 78);
             this.dtp_begin.Name = "dtp_begin";
-            this.dtp_begin.Size = new Size(0x73, 0x15);
-            this.dtp_begin.TabIndex = 0x1b;
+            this.dtp_begin.Size = new Size(115, 21);
+            this.dtp_begin.TabIndex = 27;
             this.lblquery.BackColor = Color.Transparent;
             this.lblquery.Cursor = Cursors.Hand;
             this.lblquery.Image = YHVenditionManages.Properties.Resources.搜索;
             this.lblquery.Text = "搜索";
-            this.lblquery.Location = new Point(0x223, 0x48);
+            this.lblquery.Location = new Point(547, 72);
             this.lblquery.Name = "lblquery";
-            this.lblquery.Size = new Size(0x55, 0x26);
-            this.lblquery.TabIndex = 0x22;
+            this.lblquery.Size = new Size(85, 38);
+            this.lblquery.TabIndex = 34;
             this.lblquery.MouseLeave += new EventHandler(this.lblclose_MouseLeave);
             this.lblquery.Click += new EventHandler(this.btn_select_Click);
             this.lblquery.MouseEnter += new EventHandler(this.lblclose_MouseEnter);
@@ -190,10 +190,10 @@ namespace YHVenditionManages.YHStorage
             this.lbldb.Cursor = Cursors.Hand;
             this.lbldb.Image = YHVenditionManages.Properties.Resources.调拨;
             this.lbldb.Text = "调拨";
-            this.lbldb.Location = new Point(0x277, 0x45);
+            this.lbldb.Location = new Point(631, 69);
             this.lbldb.Name = "lbldb";
-            this.lbldb.Size = new Size(0x58, 0x26);
-            this.lbldb.TabIndex = 0x23;
+            this.lbldb.Size = new Size(88, 38);
+            this.lbldb.TabIndex = 35;
             this.lbldb.MouseLeave += new EventHandler(this.lblclose_MouseLeave);
             this.lbldb.Click += new EventHandler(this.btn_check_Click);
             this.lbldb.MouseEnter += new EventHandler(this.lblclose_MouseEnter);
@@ -201,10 +201,10 @@ namespace YHVenditionManages.YHStorage
             this.lblclose.Cursor = Cursors.Hand;
             this.lblclose.Image = YHVenditionManages.Properties.Resources.退出;
             this.lblclose.Text = "退出";
-            this.lblclose.Location = new Point(610, 0x1b4);
+            this.lblclose.Location = new Point(610, 436);
             this.lblclose.Name = "lblclose";
             this.lblclose.Size = new Size(100, 30);
-            this.lblclose.TabIndex = 0x24;
+            this.lblclose.TabIndex = 36;
             this.lblclose.MouseLeave += new EventHandler(this.lblclose_MouseLeave);
             this.lblclose.Click += new EventHandler(this.lblclose_Click);
             this.lblclose.MouseEnter += new EventHandler(this.lblclose_MouseEnter);
@@ -215,7 +215,7 @@ namespace YHVenditionManages.YHStorage
             this.dgAllocated.BackgroundColor = Color.White;
             style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             style.BackColor = Color.PaleGreen;
-            style.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            style.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             style.ForeColor = SystemColors.WindowText;
             style.SelectionBackColor = SystemColors.Highlight;
             style.SelectionForeColor = SystemColors.HighlightText;
@@ -225,14 +225,14 @@ namespace YHVenditionManages.YHStorage
             this.dgAllocated.Columns.AddRange(new DataGridViewColumn[] { this.Column1, this.Column2, this.Column3, this.Column4, this.Column5, this.Column6, this.Column7, this.Column8, this.Column9, this.Column10, this.Column11, this.Column12, this.Column13 });
             this.dgAllocated.DataSource = this.bindingSource1;
             this.dgAllocated.EnableHeadersVisualStyles = false;
-            this.dgAllocated.Location = new Point(11, 0x69);
+            this.dgAllocated.Location = new Point(11, 105);
             this.dgAllocated.Name = "dgAllocated";
             this.dgAllocated.ReadOnly = true;
             this.dgAllocated.RowHeadersVisible = false;
-            this.dgAllocated.RowTemplate.Height = 0x17;
+            this.dgAllocated.RowTemplate.Height = 23;
             this.dgAllocated.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgAllocated.Size = new Size(0x2d3, 0x148);
-            this.dgAllocated.TabIndex = 0x25;
+            this.dgAllocated.Size = new Size(723, 328);
+            this.dgAllocated.TabIndex = 37;
             this.Column1.DataPropertyName = "name";
             this.Column1.HeaderText = "商品名称";
             this.Column1.Name = "Column1";
@@ -287,31 +287,31 @@ namespace YHVenditionManages.YHStorage
             this.Column13.HeaderText = "备注";
             this.Column13.Name = "Column13";
             this.Column13.ReadOnly = true;
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             this.BackgroundImage = YHVenditionManages.Properties.Resources.窗体;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            base.ClientSize = new Size(0x2eb, 0x1e1);
-            base.Controls.Add(this.dgAllocated);
-            base.Controls.Add(this.lblclose);
-            base.Controls.Add(this.lbldb);
-            base.Controls.Add(this.lblquery);
-            base.Controls.Add(this.label4);
-            base.Controls.Add(this.label3);
-            base.Controls.Add(this.cb_depot);
-            base.Controls.Add(this.label2);
-            base.Controls.Add(this.label1);
-            base.Controls.Add(this.dtp_end);
-            base.Controls.Add(this.dtp_begin);
+            this.ClientSize = new Size(747, 481);
+            this.Controls.Add(this.dgAllocated);
+            this.Controls.Add(this.lblclose);
+            this.Controls.Add(this.lbldb);
+            this.Controls.Add(this.lblquery);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.cb_depot);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.dtp_end);
+            this.Controls.Add(this.dtp_begin);
             this.DoubleBuffered = true;
-            base.FormBorderStyle = FormBorderStyle.None;
-            base.Name = "FrmAllocatedSelect";
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Name = "FrmAllocatedSelect";
             this.Text = "FrmAllocatedSelect";
             ((ISupportInitialize) this.dgAllocated).EndInit();
             ((ISupportInitialize) this.bindingSource1).EndInit();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
         private void lblclose_Click(object sender, EventArgs e)
         {
