@@ -77,8 +77,8 @@ namespace YHVenditionManages
         /// </summary>
         private void cb_user_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter; it moves focus to the password field.
-            if (e.KeyValue == 13)
+            // Enter moves focus to the password field.
+            if (e.KeyCode == Keys.Enter)
             { this.tb_pass.Focus(); }
         }
 
@@ -89,7 +89,7 @@ namespace YHVenditionManages
         {
             // Enter in the password field submits as if the button were clicked; the null
             // EventArgs is never read.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             { this.lb_submit_Click(this.lb_submit, null); }
         }
 

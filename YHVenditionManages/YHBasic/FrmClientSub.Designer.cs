@@ -405,7 +405,7 @@ namespace YHVenditionManages.YHBasic
 
         private void tb_Name_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 tb_lxr.Focus();
             }
@@ -413,7 +413,7 @@ namespace YHVenditionManages.YHBasic
 
         private void tb_lxr_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 cb_emp.Focus();
             }
@@ -421,7 +421,7 @@ namespace YHVenditionManages.YHBasic
 
         private void cb_emp_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 tb_dianhua.Focus();
             }
@@ -429,7 +429,7 @@ namespace YHVenditionManages.YHBasic
 
         private void tb_dianhua_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 tb_Address.Focus();
             }
@@ -437,7 +437,7 @@ namespace YHVenditionManages.YHBasic
 
         private void tb_Address_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 tb_memo .Focus();
             }
@@ -445,7 +445,7 @@ namespace YHVenditionManages.YHBasic
 
         private void tb_memo_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 btnSave_Click(btnSave,null);
             }

@@ -300,8 +300,8 @@ namespace YHVenditionManages.YHSystem
 
         private void cmbUser_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter, which submits the new role name like the add button.
-            if (e.KeyValue == 13)
+            // Enter submits the new role name like the add button.
+            if (e.KeyCode == Keys.Enter)
             {
                 btnSave_Click(btnadd, null);
             }
