@@ -277,9 +277,8 @@ namespace PellaTec
                 }
                 db.Commit();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string se = e.ToString();
                 db.Rollback();
                 retn = false;
 

@@ -118,9 +118,9 @@ namespace YHVenditionManages.YHSystem
 
         private void lvPopedom_Click(object sender, EventArgs e)
         {
-            if (lvPopedom.SelectedItems.Count > 0 && lvPopedom.SelectedItems[0].SubItems[0].Text.ToString() != "")
+            if (lvPopedom.SelectedItems.Count > 0 && lvPopedom.SelectedItems[0].SubItems[0].Text != "")
             {
-                roleid = int.Parse(lvPopedom.SelectedItems[0].SubItems[0].Text.ToString());
+                roleid = int.Parse(lvPopedom.SelectedItems[0].SubItems[0].Text);
                 Role(roleid);
             }
         }
