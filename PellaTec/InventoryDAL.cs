@@ -61,17 +61,17 @@ namespace PellaTec
         /// </summary>
         /// <param name="begin"></param>
         /// <param name="end"></param>
-        /// <param name="a"></param>
+        /// <param name="mode"></param>
         /// <returns></returns>
-        public static DataTable GetMadeInventory(DateTime begin, DateTime end,int a)
+        public static DataTable GetMadeInventory(DateTime begin, DateTime end,int mode)
         {
             DataTable dt = new DataTable();
-            if (a == 0)
+            if (mode == 0)
             {
                 string sql = "select * from v_inventory_c_m ";
                 dt = db.GetTableOle(sql);
             }
-            else if (a == 1)
+            else if (mode == 1)
             {
                 string sql = "select * from v_inventory_c_m where [operatedate] >=#" + begin + "# and [operatedate] <= #" + end + "#";
                 dt = db.GetTableOle(sql);

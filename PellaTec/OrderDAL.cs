@@ -456,19 +456,19 @@ namespace PellaTec
         /// 获取订单详细
         /// </summary>
         /// <returns></returns>
-        public static DataTable GetVOrderDataDetail(DateTime begin, DateTime end, int a)
+        public static DataTable GetVOrderDataDetail(DateTime begin, DateTime end, int mode)
         {
             DataTable dt = new DataTable();
             string sql = "";
             //判断是否有订单销售的
-            if (a == 0)
+            if (mode == 0)
             {
                 sql = "select * from v_orderdatadetail where [planordmoney] > [allmoney] and [shifoubue]=False ";
 
             }
 
             //判断是否有订单退货的
-            if (a == 1)
+            if (mode == 1)
             {
 
                 sql = "select * from v_orderdatadetail where [planordmoney]>[allmoney] and [openoddtime]>=#" + begin + "# and [openoddtime]<=#" + end + "# and [shifoubue]=False ";

@@ -331,15 +331,15 @@ namespace PellaTec
         /// 查询入库单明细中 应付金额大于实付金额的入库
         /// </summary>
         /// <returns></returns>
-        public static DataTable GetStockInDetailMoney(DateTime begin, DateTime end, int i)
+        public static DataTable GetStockInDetailMoney(DateTime begin, DateTime end, int mode)
         {
             DataTable dt = new DataTable();
-            if (i == 0)
+            if (mode == 0)
             {
                 string sql = "select * from v_stockindetail where [planstockmoney] > [allmoney] and [shifoubue]=False ";
                 dt = db.GetTableOle(sql);
             }
-            else if (i == 1)
+            else if (mode == 1)
             {
                 string sql = "select * from v_stockindetail where [planstockmoney] > [allmoney] and [openoddtime] >= #"+begin+"# and [openoddtime]<= #"+end+"# and [shifoubue]=False ";
                 dt = db.GetTableOle(sql);

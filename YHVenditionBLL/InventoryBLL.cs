@@ -10,6 +10,6 @@ namespace YHVenditionBLL
     {
         public static string GetmaxInventory() { return InventoryDAL.GetmaxInventory(); }
         public static bool InsertInventory(Inventory ti, decimal stockprice, int depotid, int wareid) { return InventoryDAL.InsertInventory(ti, stockprice, depotid, wareid); }
-        public static DataTable GetMadeInventory(DateTime begin, DateTime end, int a) { return InventoryDAL.GetMadeInventory(begin, end, a); }
+        public static DataTable GetMadeInventory(DateTime begin, DateTime end, int mode) { return InventoryDAL.GetMadeInventory(begin, end, mode); }
     }
 }

@@ -26,7 +26,7 @@ namespace YHVenditionBLL
         public static string GetCmidFromOrderDetail(string id) { return OrderDAL.GetCmidFromOrderDetail(id); }
         public static string GetClientIdFromOrderMain(string id) { return OrderDAL.GetClientIdFromOrderMain(id); }
         public static DataTable GetOrderDataDetailByType(DateTime begin, DateTime end, string _type) { return OrderDAL.GetOrderDataDetailByType(begin, end, _type); }
-        public static DataTable GetVOrderDataDetail(DateTime begin, DateTime end, int a) { return OrderDAL.GetVOrderDataDetail(begin, end, a); }
+        public static DataTable GetVOrderDataDetail(DateTime begin, DateTime end, int mode) { return OrderDAL.GetVOrderDataDetail(begin, end, mode); }
         public static bool UpdateOrderDetailMoney(string id, decimal money, string mark, string omid, int cid, string type, decimal stockprice) { return OrderDAL.UpdateOrderDetailMoney(id, money, mark, omid, cid, type, stockprice); }
         public static int RetcationOrderDetail(string odid) { return OrderDAL.RetcationOrderDetail(odid); }
         public static bool GetOrderDetailForTop50() { return OrderDAL.GetOrderDetailForTop50(); }

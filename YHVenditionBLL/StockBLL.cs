@@ -20,7 +20,7 @@ namespace YHVenditionBLL
         public static string GetVStockInDetailByStockUserId(string stockuserid) { return StockDAL.GetVStockInDetailByStockUserId(stockuserid); }
         public static DataTable GetVStockInDetailBySmidLike(string smids) { return StockDAL.GetVStockInDetailBySmidLike(smids); }
         public static DataTable GetStockOutMain(DateTime begin, DateTime end) { return StockDAL.GetStockOutMain(begin, end); }
-        public static DataTable GetStockInDetailMoney(DateTime begin, DateTime end, int i) { return StockDAL.GetStockInDetailMoney(begin, end, i); }
+        public static DataTable GetStockInDetailMoney(DateTime begin, DateTime end, int mode) { return StockDAL.GetStockInDetailMoney(begin, end, mode); }
         public static bool UpdateStockDetail(string id, decimal money, string mark, string smid, int cid, string type, String pc) { return StockDAL.UpdateStockDetail(id, money, mark, smid, cid, type, pc); }
         public static int RetcationStockDetail(string sdid) { return StockDAL.RetcationStockDetail(sdid); }
         public static bool GetStockDetailForTop50() { return StockDAL.GetStockDetailForTop50(); }

@@ -8,17 +8,17 @@ namespace YHVenditionManages.YHBasic
 {
     public partial class FrmCommoditySert : Form
     {
-        private int i;
+        private int mode;
         private TextBox tb;
         /// <summary>
-        /// i selects what a double-click writes back into tb: 0 puts the node id string in Tag, 1
+        /// mode selects what a double-click writes back into tb: 0 puts the node id string in Tag, 1
         /// puts a List&lt;string&gt; of ids for the picked node and its whole subtree in Tag.
         /// </summary>
-        public FrmCommoditySert(TextBox _tb, int _i)
+        public FrmCommoditySert(TextBox _tb, int _mode)
         {
             InitializeComponent();
             tb = _tb;
-            i = _i;
+            mode = _mode;
             BindTree();
         }
 
@@ -38,12 +38,12 @@ namespace YHVenditionManages.YHBasic
                 // This root is found by its name and fatherid, so every other category hangs
                 // somewhere below it.
                 DataRow[] dr = dt.Select("name ='全部' and fatherid=0");
-                int _ids = int.Parse(dr[0]["id"].ToString());
+                int rootId = int.Parse(dr[0]["id"].ToString());
                 TreeNode tn = new TreeNode();
                 tn.Text = dr[0]["name"].ToString();
                 tn.Name = dr[0]["id"].ToString();
                 tv_sert.Nodes.Add(tn);
-                DBindComTree(tn, _ids);
+                DBindComTree(tn, rootId);
                 tv_sert.ExpandAll();
             }
         }
@@ -52,10 +52,10 @@ namespace YHVenditionManages.YHBasic
         /// Depth-first load, one GetSertByFatherId query per node. Each node's Name holds its id
         /// string, which later handlers parse back to an int.
         /// </summary>
-        private void DBindComTree(TreeNode treeNode, int _ids)
+        private void DBindComTree(TreeNode treeNode, int fatherId)
         {
             DataTable dt = new DataTable();
-            dt = SertBLL.GetSertByFatherId(_ids);
+            dt = SertBLL.GetSertByFatherId(fatherId);
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -77,16 +77,16 @@ namespace YHVenditionManages.YHBasic
         }
 
         /// <summary>
-        /// Text always receives the node caption; only the Tag content depends on i.
+        /// Text always receives the node caption; only the Tag content depends on mode.
         /// </summary>
         private void tv_sert_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            if (i == 0)
+            if (mode == 0)
             {
                 tb.Text = e.Node.Text;
                 tb.Tag = e.Node.Name;
             }
-            else if (i == 1)
+            else if (mode == 1)
             {
                 // li is reset before every walk, so ids from an earlier pick never carry over.
                 li = new List<string>();

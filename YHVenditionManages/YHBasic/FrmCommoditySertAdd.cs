@@ -27,14 +27,14 @@ namespace YHVenditionManages.YHBasic
                 // The root must be the row named 全部 with fatherid 0, and only the first match is
                 // used. Other top-level rows are never shown.
                 DataRow[] dr = dt.Select("name ='全部' and fatherid=0");
-                int ids = int.Parse(dr[0]["id"].ToString());
+                int rootId = int.Parse(dr[0]["id"].ToString());
                 TreeNode tn = new TreeNode();
                 tn.Text = dr[0]["name"].ToString();
                 // The node Name carries the category id as text. Add, rename and delete read the
                 // id back from here.
                 tn.Name = dr[0]["id"].ToString();
                 tv_sert.Nodes.Add(tn);
-                DBindComTree(tn, ids);
+                DBindComTree(tn, rootId);
                 tv_sert.ExpandAll();
             }
         }
@@ -42,13 +42,13 @@ namespace YHVenditionManages.YHBasic
         ///绑定树 
         /// </summary>
         /// <param name="treeNode"></param>
-        /// <param name="_ids"></param>
-        private void DBindComTree(TreeNode treeNode, int _ids)
+        /// <param name="fatherId"></param>
+        private void DBindComTree(TreeNode treeNode, int fatherId)
         {
             // This runs one query per category, depth first, so loading time grows with the total
             // number of categories.
             DataTable Dtcom = new DataTable();
-            Dtcom = SertBLL.GetSertByFatherId(_ids);
+            Dtcom = SertBLL.GetSertByFatherId(fatherId);
             if (Dtcom.Rows.Count > 0)
             {
                 for (int i = 0; i < Dtcom.Rows.Count; i++)

@@ -8,16 +8,16 @@ namespace YHVenditionManages.YHFinance
 {
     public partial class UserFinance : UserControl
     {
-        private int roleids = 0;
+        private int roleid = 0;
         private DataTable dtrole = null;
         public UserFinance(int _roleid)
         {
             InitializeComponent();
-            this.roleids = _roleid;
+            this.roleid = _roleid;
             dtrole = new DataTable();
             // Permissions are loaded once, when the control is built; role changes made later are
             // not seen until a new control is created.
-            dtrole = EmployeeBLL.GetRoleByUid(this.roleids);
+            dtrole = EmployeeBLL.GetRoleByUid(this.roleid);
         }
         /// <summary>
         /// All five labels share this handler and branch on the control's Name, so renaming a label

@@ -13,7 +13,7 @@ namespace YHVenditionManages.YHStock
     /// </summary>
     public class FrmStockMoney : Form
     {
-        private int i = 0;  //0 全部，1 按时间段
+        private int mode = 0;  //0 全部，1 按时间段
         private DateTimePicker dtp_begin;
         private DateTimePicker dtp_end;
         private DataGridView dgmoney;
@@ -28,12 +28,12 @@ namespace YHVenditionManages.YHStock
 
         private void DataBind()
         {
-            dgmoney.DataSource = StockBLL.GetStockInDetailMoney(dtp_begin.Value.Date, dtp_end.Value.Date.AddDays(1), i);
+            dgmoney.DataSource = StockBLL.GetStockInDetailMoney(dtp_begin.Value.Date, dtp_end.Value.Date.AddDays(1), mode);
         }
 
         private void lblquery_Click(object sender, EventArgs e)
         {
-            i = 1;
+            mode = 1;
             DataBind();
         }
 

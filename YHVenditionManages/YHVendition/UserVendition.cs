@@ -10,7 +10,6 @@ namespace YHVenditionManages.YHVendition
     public partial class UserVendition : UserControl
     {
         private Emoloyee em = null;
-        private int roleids = -1;
         private DataTable dtrole = null;
 
         /// <summary>
