@@ -531,7 +531,7 @@ namespace PellaTec
         /// </summary>
         /// <param name="odid">订单明细编号</param>
         /// <returns></returns>
-        public static int RetcationOrderDetail(string odid)
+        public static int WriteOffOrderDetail(string odid)
         {
             // Marks the line as settled so GetVOrderDataDetail no longer lists it. Returns the
             // number of rows affected.

@@ -408,7 +408,7 @@ namespace PellaTec
         /// </summary>
         /// <param name="sdid"></param>
         /// <returns></returns>
-        public static int RetcationStockDetail(string sdid)
+        public static int WriteOffStockDetail(string sdid)
         {
             string sql = "update stockdetail set [shifoubue]=True where [id]='" + SqlText(sdid) + "' ";
             int i = db.GetExecuteNonQueryOle(sql);

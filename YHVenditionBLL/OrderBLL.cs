@@ -28,7 +28,7 @@ namespace YHVenditionBLL
         public static DataTable GetOrderDataDetailByType(DateTime begin, DateTime end, string _type) { return OrderDAL.GetOrderDataDetailByType(begin, end, _type); }
         public static DataTable GetVOrderDataDetail(DateTime begin, DateTime end, int mode) { return OrderDAL.GetVOrderDataDetail(begin, end, mode); }
         public static bool UpdateOrderDetailMoney(string id, decimal money, string mark, string omid, int cid, string type, decimal stockprice) { return OrderDAL.UpdateOrderDetailMoney(id, money, mark, omid, cid, type, stockprice); }
-        public static int RetcationOrderDetail(string odid) { return OrderDAL.RetcationOrderDetail(odid); }
+        public static int WriteOffOrderDetail(string odid) { return OrderDAL.WriteOffOrderDetail(odid); }
         public static bool GetOrderDetailForTop50() { return OrderDAL.GetOrderDetailForTop50(); }
     }
 }

@@ -22,7 +22,7 @@ namespace YHVenditionBLL
         public static DataTable GetStockOutMain(DateTime begin, DateTime end) { return StockDAL.GetStockOutMain(begin, end); }
         public static DataTable GetStockInDetailMoney(DateTime begin, DateTime end, int mode) { return StockDAL.GetStockInDetailMoney(begin, end, mode); }
         public static bool UpdateStockDetail(string id, decimal money, string mark, string smid, int cid, string type, String pc) { return StockDAL.UpdateStockDetail(id, money, mark, smid, cid, type, pc); }
-        public static int RetcationStockDetail(string sdid) { return StockDAL.RetcationStockDetail(sdid); }
+        public static int WriteOffStockDetail(string sdid) { return StockDAL.WriteOffStockDetail(sdid); }
         public static bool GetStockDetailForTop50() { return StockDAL.GetStockDetailForTop50(); }
     }
 }

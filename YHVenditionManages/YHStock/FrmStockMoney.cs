@@ -82,7 +82,7 @@ namespace YHVenditionManages.YHStock
             }
             else if (FormUi.Confirm("冲数"))
             {
-                StockBLL.RetcationStockDetail(v["sdid"].ToString());
+                StockBLL.WriteOffStockDetail(v["sdid"].ToString());
                 DataBind();
             }
         }

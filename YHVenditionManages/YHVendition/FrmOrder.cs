@@ -142,7 +142,7 @@ namespace YHVenditionManages.YHVendition
                         OrderBLL.AddCode();
                         if (MessageBox.Show("是否打印当前销售单？", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                         {
-                            Excels();
+                            PrintOrder();
                         }
                         this.DialogResult = DialogResult.OK;
                     }
@@ -159,7 +159,7 @@ namespace YHVenditionManages.YHVendition
             }
         }
 
-        private void Excels()
+        private void PrintOrder()
         {
             try
             {

@@ -99,7 +99,7 @@ namespace YHVenditionManages.YHVendition
             }
             else if (FormUi.Confirm("账转"))
             {
-                OrderBLL.RetcationOrderDetail(r["id"].ToString());
+                OrderBLL.WriteOffOrderDetail(r["id"].ToString());
                 DataBind();
             }
         }

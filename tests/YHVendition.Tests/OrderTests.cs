@@ -92,7 +92,7 @@ namespace YHVendition.Tests
             Assert.False(OrderBLL.UpdateOrderDetailMoney(sale + "-9", 5, "", sale, cmid, "现金销售", 5));
             Assert.Equal(20, Number(OrderBLL.GetOrderMainByTimeAndType(DateTime.Today, DateTime.Now, "现金销售").Select("sid='" + sale + "'")[0]["dealprice"]));
 
-            Assert.Equal(1, OrderBLL.RetcationOrderDetail(writtenOff));
+            Assert.Equal(1, OrderBLL.WriteOffOrderDetail(writtenOff));
             Assert.False(unpaid(writtenOff));
             Assert.Empty(OrderBLL.GetOrderDataDetail().Select("id='" + writtenOff + "'"));
         }

@@ -86,7 +86,7 @@ namespace YHVendition.Tests
             Assert.False(StockBLL.UpdateStockDetail(paidLater + "-9", 20, "", paidLater, cmid, "采购进货", "P1"));
             Assert.Equal(50, Number(StockDAL.GetVStockIn(DateTime.MinValue, DateTime.MaxValue).Select("sid='" + paidLater + "'")[0]["dealprice"]));
 
-            Assert.Equal(1, StockBLL.RetcationStockDetail(writtenOff + "-1"));
+            Assert.Equal(1, StockBLL.WriteOffStockDetail(writtenOff + "-1"));
             Assert.False(unpaid(writtenOff));
             Assert.Empty(StockBLL.GetStockInDetailOfMoney().Select("smid='" + writtenOff + "'"));
         }
